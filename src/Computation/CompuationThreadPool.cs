@@ -1,0 +1,72 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Threading;
+using Orinoco.Components;
+
+namespace Orinoco.Computation
+{
+    /// <summary>
+    /// Keeps every started computation thread so they can all be checked or aborted together.
+    /// </summary>
+    public class CompuationThreadPool
+    {
+        private List<Thread> ThreadList = new List<Thread>();
+
+        public void StartComputation(TextBox outputTextbox_p, CompOutput outputComponent_p, IDictionary<string, string> inputVariables_p, IList<OrinocoConnector> functionConnectors_p, Button computeButton_p, int Visualization_p = 0)
+        {
+            // The connector list is cast with as, so a non-List IList arrives as null.
+            EvaluationTree tree  = new EvaluationTree(outputComponent_p, functionConnectors_p as List<OrinocoConnector>, inputVariables_p, Visualization_p);
+
+            ComputationThread calc = new ComputationThread(tree, computeButton_p, outputTextbox_p);
+
+            // Each computation gets a 10 MB stack (1024 * 1024 * 10 bytes), giving room for deep
+            // recursion through large evaluation trees.
+            Thread thread = new Thread(new ThreadStart(calc.StartComputation), 1024 * 1024 * 10);
+
+            // Finished threads stay in the list; IsAlive checks skip them.
+            ThreadList.Add(thread);
+
+            thread.Start();
+        }
+
+        public void AbortAll()
+        {
+            // Abort only requests termination, so the loop below waits until every thread has
+            // actually stopped.
+            foreach (Thread thread in ThreadList)
+            {
+                thread.Abort();
+            }
+
+            bool threadsRun = true;
+
+            while (threadsRun)
+            {
+                threadsRun = false;
+                foreach (Thread thread in ThreadList)
+                {
+                    if (thread.IsAlive)
+                    {
+                        threadsRun = true;
+                    }
+                }
+
+                // Sleep(0) yields the time slice so aborting threads can run to completion.
+                Thread.Sleep(0);
+            }
+        }
+
+        public bool ThreadsRunning()
+        {
+            bool threadsRunning = false;
+            foreach (Thread thread in ThreadList)
+            {
+                if (thread.IsAlive)
+                {
+                    threadsRunning = true;
+                }
+            }
+            return threadsRunning;
+        }
+    }
+}

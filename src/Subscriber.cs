@@ -1,0 +1,10 @@
+namespace Orinoco
+{
+    /// <summary>
+    /// Receives change notices through Notify.
+    /// </summary>
+    public interface Subscriber
+    {
+        void Notify();
+    }
+}
