@@ -1,4 +1,3 @@
-using Orinoco.Components.FunctionComponents;
 using System;
 using System.Data;
 using System.Windows.Forms;

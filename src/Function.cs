@@ -101,8 +101,8 @@ namespace Orinoco
             Connectors.Add(c_p);
 
             //Calculate the connector ending points
-            Point c1 = c_p.ComponentOut.CalcConnectorPosition(c_p.PositionOut, (int)ConType.OUTPUT);
-            Point c2 = c_p.ComponentIn.CalcConnectorPosition(c_p.PositionIn, (int)ConType.INPUT);
+            Point c1 = c_p.ComponentOut.CalcConnectorPosition(c_p.PositionOut, OrinocoComponent.FLOW_OUT);
+            Point c2 = c_p.ComponentIn.CalcConnectorPosition(c_p.PositionIn, OrinocoComponent.FLOW_IN);
 
             //Create two connector end components for highlighting
             CompConnectorEnd end1 = new CompConnectorEnd(c_p, 1, 0, this);

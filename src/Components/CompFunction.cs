@@ -72,7 +72,7 @@ namespace Orinoco.Components
         public override double CalcPositionCoefficient(int x_p, int y_p, int type_p)
         {
             double coefficient = 0.5;
-            if (type_p == (int)ConType.INPUT)
+            if (type_p == FLOW_IN)
             {
                 coefficient = (x_p-this.X);
                 coefficient /= this.Width;
@@ -84,7 +84,7 @@ namespace Orinoco.Components
         public override Point CalcConnectorPosition(double PositionCoefficient, int type_p)
         {
             Point position = new Point(-1, -1);
-            if (type_p == (int)ConType.INPUT)
+            if (type_p == FLOW_IN)
             {
                 double posAbs = PositionCoefficient * Width + 0.5 +X;
                 double xdiff = posAbs - (X + width / 2d);

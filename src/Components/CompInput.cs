@@ -1,6 +1,5 @@
 using System;
 using Orinoco.Properties;
-using Orinoco.FileSaver;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 using System.Windows.Forms;

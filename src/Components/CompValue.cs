@@ -23,7 +23,7 @@ namespace Orinoco.Components
         protected override void UpdatePatch()
         {
             string strVal = value.ToString();
-            if (value.IsTypeOf(OrinocoValue.OV_TYPE_CELLREF))
+            if (value.IsTypeOf(OrinocoValue.TYPE_CELLREFERENCE))
             {
                 strVal = "# " + value.GetCellReference();
             }
@@ -35,7 +35,7 @@ namespace Orinoco.Components
             }
             // This runs after the cut, so a long double then shows rounded to three places, for
             // example 3.14159265358979 becomes "3.142...".
-            if (value.IsTypeOf(OrinocoValue.OV_TYPE_DOUBLE) & strVal.Length > 15)
+            if (value.IsTypeOf(OrinocoValue.TYPE_DOUBLE) & strVal.Length > 15)
             {
                 strVal = (Math.Round(value.GetDoubleValue(),3)) + "...";
             }

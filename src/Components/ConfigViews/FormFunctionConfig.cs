@@ -228,19 +228,19 @@ namespace Orinoco.Components.ConfigViews
 			// einer Enumeration eventuell eleganter lösen...
 			if (radioMath.Checked)
 			{
-				list = functionProvider.GetPredefinedFunctionNames(FunctionProvider.MATH_FUNCTION);
+				list = functionProvider.GetPredefinedFunctionNames(FunctionProvider.FUNCTIONTYPE_MATH);
 			}
 			else if (radioText.Checked)
 			{
-				list = functionProvider.GetPredefinedFunctionNames(FunctionProvider.TEXT_FUNCTION);
+				list = functionProvider.GetPredefinedFunctionNames(FunctionProvider.FUNCTIONTYPE_TEXT);
 			}
 			else if (radioBool.Checked)
 			{
-				list = functionProvider.GetPredefinedFunctionNames(FunctionProvider.BOOL_FUNCTION);
+				list = functionProvider.GetPredefinedFunctionNames(FunctionProvider.FUNCTIONTYPE_BOOL);
 			}
 			else if (radioDateTime.Checked)
 			{
-				list = functionProvider.GetPredefinedFunctionNames(FunctionProvider.DATETIME_FUNCTION);
+				list = functionProvider.GetPredefinedFunctionNames(FunctionProvider.FUNCTIONTYPE_DATETIME);
 			}
 			else if (radioDefined.Checked)
 			{
@@ -250,7 +250,7 @@ namespace Orinoco.Components.ConfigViews
 			else
 			{
 				// "All" contains the built-in functions plus the user-defined ones.
-				list = functionProvider.GetPredefinedFunctionNames(FunctionProvider.ALL_FUNCTIONS);
+				list = functionProvider.GetPredefinedFunctionNames(FunctionProvider.FUNCTIONTYPE_ALL);
 				// tja und jetzt erweitern wir die Liste noch um die selbst definierten Funktionen...
 				AddSelfDefinedFunctionsToList(list);
 			}

@@ -19,11 +19,11 @@ namespace Orinoco.Computation.PredefinedFunctions
       if (arguments_p != null && arguments_p.Count == 1)
       {
         // falls eine Ganzzahl vorliegt
-        if(arguments_p[0].IsTypeOf(IntValue.TYPE))
+        if(arguments_p[0].IsTypeOf(OrinocoValue.TYPE_INT))
           return new OrinocoValue(Math.Abs(arguments_p[0].GetIntValue()));
 
         // falls ein Double-Wert vorliegt
-        if (arguments_p[0].IsTypeOf(DoubleValue.TYPE))
+        if (arguments_p[0].IsTypeOf(OrinocoValue.TYPE_DOUBLE))
           return new OrinocoValue(Math.Abs(arguments_p[0].GetDoubleValue()));
 
         // fehlerhafte Eingabe

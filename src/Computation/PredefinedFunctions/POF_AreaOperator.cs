@@ -21,7 +21,7 @@ namespace Orinoco.Computation.PredefinedFunctions
             {
                 try
                 {
-                    if (arguments_p[0].IsTypeOf(OrinocoValue.OV_TYPE_CELLREF) && arguments_p[1].IsTypeOf(OrinocoValue.OV_TYPE_CELLREF))
+                    if (arguments_p[0].IsTypeOf(OrinocoValue.TYPE_CELLREFERENCE) && arguments_p[1].IsTypeOf(OrinocoValue.TYPE_CELLREFERENCE))
                     {
 
 

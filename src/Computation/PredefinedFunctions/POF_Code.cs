@@ -7,7 +7,7 @@ namespace Orinoco.Computation.PredefinedFunctions
     {
         public OrinocoValue Compute(List<OrinocoValue> arguments_p)
         {
-            if (arguments_p != null && arguments_p.Count == 1 && arguments_p[0].IsTypeOf((int)OrinocoValue.ValueType.STRING) && arguments_p[0].ToString().Length>0)
+            if (arguments_p != null && arguments_p.Count == 1 && arguments_p[0].IsTypeOf(OrinocoValue.TYPE_STRING) && arguments_p[0].ToString().Length>0)
             {
                 return new OrinocoValue((int)arguments_p[0].ToString()[0]);
             }

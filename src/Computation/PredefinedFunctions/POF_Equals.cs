@@ -20,7 +20,7 @@ namespace Orinoco.Computation.PredefinedFunctions
 
                     // Doubles are compared exactly, so values that differ only by rounding give
                     // false.
-                    if (arguments_p[0].IsTypeOf(OrinocoValue.OV_TYPE_DOUBLE) && arguments_p[1].IsTypeOf(OrinocoValue.OV_TYPE_DOUBLE))
+                    if (arguments_p[0].IsTypeOf(OrinocoValue.TYPE_DOUBLE) && arguments_p[1].IsTypeOf(OrinocoValue.TYPE_DOUBLE))
                     {
                         double dec1 = arguments_p[0].GetDoubleValue();
                         double dec2 = arguments_p[1].GetDoubleValue();
@@ -28,21 +28,21 @@ namespace Orinoco.Computation.PredefinedFunctions
                         return new OrinocoValue(dec1 == dec2);
                     }
 
-                    if (arguments_p[0].IsTypeOf(OrinocoValue.OV_TYPE_INT) && arguments_p[1].IsTypeOf(OrinocoValue.OV_TYPE_INT))
+                    if (arguments_p[0].IsTypeOf(OrinocoValue.TYPE_INT) && arguments_p[1].IsTypeOf(OrinocoValue.TYPE_INT))
                     {
                         int int1 = arguments_p[0].GetIntValue();
                         int int2 = arguments_p[1].GetIntValue();
 
                         return new OrinocoValue(int1 == int2);
                     }
-                    if (arguments_p[0].IsTypeOf(OrinocoValue.OV_TYPE_BOOL) && arguments_p[1].IsTypeOf(OrinocoValue.OV_TYPE_BOOL))
+                    if (arguments_p[0].IsTypeOf(OrinocoValue.TYPE_BOOL) && arguments_p[1].IsTypeOf(OrinocoValue.TYPE_BOOL))
                     {
                         bool bool1 = arguments_p[0].GetBoolValue();
                         bool bool2 = arguments_p[1].GetBoolValue();
 
                         return new OrinocoValue(bool1 == bool2);
                     }
-                    if (arguments_p[0].IsTypeOf(OrinocoValue.OV_TYPE_STRING) && arguments_p[1].IsTypeOf(OrinocoValue.OV_TYPE_STRING))
+                    if (arguments_p[0].IsTypeOf(OrinocoValue.TYPE_STRING) && arguments_p[1].IsTypeOf(OrinocoValue.TYPE_STRING))
                     {
                         string string1 = arguments_p[0].GetStringValue();
                         string string2 = arguments_p[1].GetStringValue();

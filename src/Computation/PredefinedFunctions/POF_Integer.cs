@@ -17,7 +17,7 @@ namespace Orinoco.Computation.PredefinedFunctions
     public OrinocoValue Compute (System.Collections.Generic.List<OrinocoValue> arguments_p)
     {
       // check number of Arguments
-      if (arguments_p != null && arguments_p.Count == 1 && arguments_p[0].IsTypeOf(DoubleValue.TYPE))
+      if (arguments_p != null && arguments_p.Count == 1 && arguments_p[0].IsTypeOf(OrinocoValue.TYPE_DOUBLE))
       {
         // Only double arguments pass the check above, so an int argument yields an error. Floor
         // goes toward negative infinity: -2.5 gives -3, 2.7 gives 2. The cast to int overflows for

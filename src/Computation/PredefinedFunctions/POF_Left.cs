@@ -9,7 +9,7 @@ namespace Orinoco.Computation.PredefinedFunctions
         public OrinocoValue Compute(List<OrinocoValue> arguments_p)
         {
             // The second argument must be an int; the first is taken as text through ToString.
-            if (arguments_p != null && arguments_p.Count == 2 &&  arguments_p[1].IsTypeOf(OrinocoValue.OV_TYPE_INT))
+            if (arguments_p != null && arguments_p.Count == 2 &&  arguments_p[1].IsTypeOf(OrinocoValue.TYPE_INT))
             {
                 int length = arguments_p[1].GetIntValue();
                 // A count longer than the text returns the whole text; a negative count makes

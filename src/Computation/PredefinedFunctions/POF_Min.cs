@@ -29,7 +29,7 @@ namespace Orinoco.Computation.PredefinedFunctions
         foreach (OrinocoValue v in arguments_p)
         {
           // Ints are accepted and compared as doubles; the result is always a double value.
-          if (v.IsTypeOf(DoubleValue.TYPE) || v.IsTypeOf(IntValue.TYPE))
+          if (v.IsTypeOf(OrinocoValue.TYPE_DOUBLE) || v.IsTypeOf(OrinocoValue.TYPE_INT))
           {
             if (v.GetDoubleValue() < min)
             {

@@ -18,7 +18,7 @@ namespace Orinoco.Computation.PredefinedFunctions
     public OrinocoValue Compute (System.Collections.Generic.List<OrinocoValue> arguments_p)
     {
       // check number of Arguments
-      if (arguments_p != null && arguments_p.Count == 2 && arguments_p[0].IsTypeOf(DoubleValue.TYPE) && arguments_p[1].IsTypeOf(IntValue.TYPE))
+      if (arguments_p != null && arguments_p.Count == 2 && arguments_p[0].IsTypeOf(OrinocoValue.TYPE_DOUBLE) && arguments_p[1].IsTypeOf(OrinocoValue.TYPE_INT))
       {
         // The first argument must be a double and the second an int; other type combinations yield
         // an error.

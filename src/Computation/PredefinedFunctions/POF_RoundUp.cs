@@ -13,8 +13,8 @@ namespace Orinoco.Computation.PredefinedFunctions
             // error value.
             if (arguments_p != null &&
                 arguments_p.Count == 2 &&
-                arguments_p[0].IsTypeOf(OrinocoValue.OV_TYPE_DOUBLE) &&
-                arguments_p[1].IsTypeOf(OrinocoValue.OV_TYPE_INT))
+                arguments_p[0].IsTypeOf(OrinocoValue.TYPE_DOUBLE) &&
+                arguments_p[1].IsTypeOf(OrinocoValue.TYPE_INT))
             {
                 double value = arguments_p[0].GetDoubleValue();
                 double numberOfPositions = arguments_p[1].GetDoubleValue();

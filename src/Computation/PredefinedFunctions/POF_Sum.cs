@@ -15,9 +15,9 @@ namespace Orinoco.Computation.PredefinedFunctions
                 double  myValue = 0;
                 foreach (OrinocoValue a in arguments_p)
                 {
-                    if (a.IsTypeOf((int)OrinocoValue.ValueType.DOUBLE))
+                    if (a.IsTypeOf(OrinocoValue.TYPE_DOUBLE))
                         myValue += a.GetDoubleValue();
-                    else if (a.IsTypeOf((int)OrinocoValue.ValueType.INT))
+                    else if (a.IsTypeOf(OrinocoValue.TYPE_INT))
                         myValue += a.GetIntValue();
                     else return OrinocoValue.CreateErrorValue();
                 }

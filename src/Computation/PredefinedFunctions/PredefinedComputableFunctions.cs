@@ -29,8 +29,8 @@ namespace Orinoco.Computation.PredefinedFunctions
                 {
                     // Any non-numeric argument makes the whole result an error, even if a maximum
                     // was already found.
-                    if (argument.IsTypeOf(OrinocoValue.ValueType.NUMBER) || 
-                        argument.IsTypeOf(OrinocoValue.ValueType.NATURAL_NUMBER))
+                    if (argument.IsTypeOf(OrinocoValue.TYPE_DOUBLE) || 
+                        argument.IsTypeOf(OrinocoValue.TYPE_INT))
                     {
                         // ein Güter Wert
                         if (argument.GetDoubleValue() > maxValue)
@@ -121,7 +121,7 @@ namespace Orinoco.Computation.PredefinedFunctions
             // Muss genau ein Argument haben...
             if ((arguments_p != null) 
                 && (arguments_p.Count == 1) 
-                && arguments_p[0].IsTypeOf(OrinocoValue.ValueType.BOOLEAN))
+                && arguments_p[0].IsTypeOf(OrinocoValue.TYPE_BOOL))
             {
                 // Only a single boolean is accepted; no argument expansion is done here, unlike
                 // MAX and JETZT.

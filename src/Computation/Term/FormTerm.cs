@@ -1,5 +1,4 @@
 using System;
-using Orinoco.Components.Connectors;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
