@@ -5,7 +5,6 @@ using Orinoco.Components;
 using Orinoco.Computation;
 using System.Collections.Generic;
 using Orinoco.Components.Renderer;
-using System.Runtime.InteropServices;
 using System.Drawing.Printing;
 
 namespace Orinoco
@@ -51,12 +50,6 @@ namespace Orinoco
         private Bitmap canvas;
 
         private ConnectorRenderer connectorRenderer;
-
-        /// <summary>
-        /// Returns screen coordinates; used to open the config window next to the cursor.
-        /// </summary>
-        [DllImport("user32.dll")]
-        static extern bool GetCursorPos(ref Point lpPoint);
 
         /// <summary>
         /// These buttons are disabled together while a new component is being placed, so a second
@@ -533,9 +526,8 @@ namespace Orinoco
             // one component width right of the cursor, in screen coordinates.
             if (State == STATE_MOVE_COMPONENT && CurrentComponent != null)
             {
-                Point cursorPosition = new Point() ;
-
-                GetCursorPos(ref cursorPosition);
+                // Screen coordinates of the cursor.
+                Point cursorPosition = Cursor.Position;
 
                 CurrentComponent.ShowConfigWindow(cursorPosition.X + CurrentComponent.Width, cursorPosition.Y);
             }

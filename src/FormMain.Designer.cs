@@ -35,6 +35,7 @@ namespace Orinoco
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
             this.funktionÖffnenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.funktionSpeichernToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.funktionUmbenennenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.datenflussdiagrammAlsBildExportierenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripSeparator();
             this.druckenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -44,6 +45,7 @@ namespace Orinoco
             this.orinocoBeendenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.bearbeitenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.kopierenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clipboardtestToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.toolBlackWhite = new System.Windows.Forms.ToolStripMenuItem();
             this.fensterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -89,6 +91,7 @@ namespace Orinoco
             this.toolStripMenuItem1,
             this.funktionÖffnenToolStripMenuItem,
             this.funktionSpeichernToolStripMenuItem,
+            this.funktionUmbenennenToolStripMenuItem,
             this.datenflussdiagrammAlsBildExportierenToolStripMenuItem,
             this.toolStripMenuItem5,
             this.druckenToolStripMenuItem,
@@ -121,6 +124,12 @@ namespace Orinoco
             this.funktionSpeichernToolStripMenuItem.Name = "funktionSpeichernToolStripMenuItem";
             resources.ApplyResources(this.funktionSpeichernToolStripMenuItem, "funktionSpeichernToolStripMenuItem");
             this.funktionSpeichernToolStripMenuItem.Click += new System.EventHandler(this.funktionSpeichernToolStripMenuItem_Click);
+            // 
+            // funktionUmbenennenToolStripMenuItem
+            // 
+            this.funktionUmbenennenToolStripMenuItem.Name = "funktionUmbenennenToolStripMenuItem";
+            resources.ApplyResources(this.funktionUmbenennenToolStripMenuItem, "funktionUmbenennenToolStripMenuItem");
+            this.funktionUmbenennenToolStripMenuItem.Click += new System.EventHandler(this.funktionUmbenennenToolStripMenuItem_Click);
             // 
             // datenflussdiagrammAlsBildExportierenToolStripMenuItem
             // 
@@ -165,6 +174,7 @@ namespace Orinoco
             // 
             this.bearbeitenToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.kopierenToolStripMenuItem,
+            this.clipboardtestToolStripMenuItem,
             this.toolStripSeparator5,
             this.toolBlackWhite});
             this.bearbeitenToolStripMenuItem.Name = "bearbeitenToolStripMenuItem";
@@ -175,6 +185,12 @@ namespace Orinoco
             this.kopierenToolStripMenuItem.Name = "kopierenToolStripMenuItem";
             resources.ApplyResources(this.kopierenToolStripMenuItem, "kopierenToolStripMenuItem");
             this.kopierenToolStripMenuItem.Click += new System.EventHandler(this.kopierenToolStripMenuItem_Click);
+            // 
+            // clipboardtestToolStripMenuItem
+            // 
+            this.clipboardtestToolStripMenuItem.Name = "clipboardtestToolStripMenuItem";
+            resources.ApplyResources(this.clipboardtestToolStripMenuItem, "clipboardtestToolStripMenuItem");
+            this.clipboardtestToolStripMenuItem.Click += new System.EventHandler(this.clipboardtestToolStripMenuItem_Click);
             // 
             // toolStripSeparator5
             // 
@@ -414,5 +430,7 @@ namespace Orinoco
         private System.Windows.Forms.ToolStripMenuItem schließenToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem hilfeToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem infoÜberOrinocoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem funktionUmbenennenToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem clipboardtestToolStripMenuItem;
     }
 }
