@@ -22,6 +22,9 @@ namespace Orinoco
         public FormMain()
         {
             InitializeComponent();
+            // Mono sizes a tool strip text box to its text, so the empty name box would get no
+            // width; 150 pixels are kept as the least width.
+            toolStripTextBoxFunctionName.TextBox.MinimumSize = new Size(150, 0);
             // The form keeps the shared model instance. Other handlers still call
             // Model.GetInstance() directly and reach the same object.
             model = Model.GetInstance();
