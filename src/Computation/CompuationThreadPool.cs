@@ -19,9 +19,9 @@ namespace Orinoco.Computation
 
             ComputationThread calc = new ComputationThread(tree, computeButton_p, outputTextbox_p);
 
-            // Each computation gets a 10 MB stack (1024 * 1024 * 10 bytes), giving room for deep
-            // recursion through large evaluation trees.
-            Thread thread = new Thread(new ThreadStart(calc.StartComputation), 1024 * 1024 * 10);
+            // Each computation gets a 512 MB stack (1024 * 1024 * 512 bytes), so that a recursion
+            // reaches the StackMonitor limit of 100000 calls before the stack overflows.
+            Thread thread = new Thread(new ThreadStart(calc.StartComputation), 1024 * 1024 * 512);
 
             // Finished threads stay in the list; IsAlive checks skip them.
             ThreadList.Add(thread);
