@@ -509,13 +509,14 @@ namespace Orinoco
             if (activeChild != null)
             {
                 //Prüfe auf bereits bekannte Namen
-                Function alreadyKnownName = Model.GetInstance().GetFunction(this.toolStripTextBoxFunctionName.Text);
+                // Names are stored in upper case, so the typed name is compared in upper case too.
+                Function alreadyKnownName = Model.GetInstance().GetFunction(this.toolStripTextBoxFunctionName.Text.ToUpper());
                 // && binds tighter than ||, so this rejects the name in two cases. One is when
                 // another function already holds it. Typing the active function's own current name
                 // passes that test. The other is when it equals a predefined function name from
                 // the provider, which applies even to the active function's own name.
-                if (alreadyKnownName != null && activeChild.GetFunction().Name != this.toolStripTextBoxFunctionName.Text || (Orinoco.Computation.FunctionProvider.Instance.GetPredefinedFunctionNames(0).Contains<string>(
-                    this.toolStripTextBoxFunctionName.Text)))
+                if (alreadyKnownName != null && activeChild.GetFunction().Name != this.toolStripTextBoxFunctionName.Text.ToUpper() || (Orinoco.Computation.FunctionProvider.Instance.GetPredefinedFunctionNames(0).Contains<string>(
+                    this.toolStripTextBoxFunctionName.Text.ToUpper())))
                 {
                     MessageBox.Show("Im System existiert bereits eine Funktion oder Diagramm\nmit der gleichen Bezeichnung.\n\nBezeichner wurde nicht geändert.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
