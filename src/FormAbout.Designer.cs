@@ -54,7 +54,6 @@ namespace Orinoco
             // 
             // cmdOk
             // 
-            this.cmdOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.cmdOk.Location = new System.Drawing.Point(177, 75);
             this.cmdOk.Name = "cmdOk";
             this.cmdOk.Size = new System.Drawing.Size(79, 23);

@@ -1,7 +1,5 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
-using Orinoco.Computation;
 
 namespace Orinoco
 {
@@ -25,28 +23,20 @@ namespace Orinoco
 
         private void cmdOk_Click(object sender, EventArgs e)
         {
-            // Namen werden in Großbuchstaben gespeichert, daher wird auch so verglichen.
-            string newName = textName.Text.ToUpper();
-
-            // Gleiche Regel wie in der Werkzeugleiste des Hauptfensters: ein Name, den ein anderes
-            // Diagramm oder eine vordefinierte Funktion trägt, wird abgelehnt.
-            Function alreadyKnownName = Model.GetInstance().GetFunction(newName);
-            if (alreadyKnownName != null && alreadyKnownName != function || FunctionProvider.Instance.GetPredefinedFunctionNames(0).Contains<string>(newName))
+            // Gleiche Regel wie in der Werkzeugleiste des Hauptfensters.
+            if (FormMain.IsNameRefused(function, textName.Text))
             {
-                MessageBox.Show("Im System existiert bereits eine Funktion oder Diagramm\nmit der gleichen Bezeichnung.\n\nBezeichner wurde nicht geändert.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 textName.Text = function.Name;
                 return;
             }
 
-            function.Name = newName;
-            this.DialogResult = DialogResult.OK;
+            function.Name = textName.Text;
             this.Close();
         }
 
         private void cmdCancel_Click(object sender, EventArgs e)
         {
             // Der Name bleibt unverändert.
-            this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
     }

@@ -509,17 +509,8 @@ namespace Orinoco
             if (activeChild != null)
             {
                 //Prüfe auf bereits bekannte Namen
-                // Names are stored in upper case, so the typed name is compared in upper case too.
-                Function alreadyKnownName = Model.GetInstance().GetFunction(this.toolStripTextBoxFunctionName.Text.ToUpper());
-                // && binds tighter than ||, so this rejects the name in two cases. One is when
-                // another function already holds it. Typing the active function's own current name
-                // passes that test. The other is when it equals a predefined function name from
-                // the provider, which applies even to the active function's own name.
-                if (alreadyKnownName != null && activeChild.GetFunction().Name != this.toolStripTextBoxFunctionName.Text.ToUpper() || (Orinoco.Computation.FunctionProvider.Instance.GetPredefinedFunctionNames(0).Contains<string>(
-                    this.toolStripTextBoxFunctionName.Text.ToUpper())))
+                if (IsNameRefused(activeChild.GetFunction(), this.toolStripTextBoxFunctionName.Text))
                 {
-                    MessageBox.Show("Im System existiert bereits eine Funktion oder Diagramm\nmit der gleichen Bezeichnung.\n\nBezeichner wurde nicht geändert.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
-
                     //Resete toolstriptextbox
                     this.toolStripTextBoxFunctionName.Text = activeChild.GetFunction().Name;
                     return;
@@ -530,6 +521,27 @@ namespace Orinoco
                 // untouched.
                 activeChild.GetFunction().Name = this.toolStripTextBoxFunctionName.Text;
             }
+        }
+
+        /// <summary>
+        /// Rule for a new diagram name, shared by the toolbar and FormChangeFunctionName; a refused
+        /// name is reported in a message box.
+        /// </summary>
+        internal static bool IsNameRefused(Function function_p, string name_p)
+        {
+            // Names are stored in upper case, so the typed name is compared in upper case too.
+            string name = name_p.ToUpper();
+            Function alreadyKnownName = Model.GetInstance().GetFunction(name);
+            // && binds tighter than ||, so this rejects the name in two cases. One is when
+            // another function already holds it. Typing the function's own current name
+            // passes that test. The other is when it equals a predefined function name from
+            // the provider, which applies even to the function's own name.
+            if (alreadyKnownName != null && function_p.Name != name || (Orinoco.Computation.FunctionProvider.Instance.GetPredefinedFunctionNames(0).Contains<string>(name)))
+            {
+                MessageBox.Show("Im System existiert bereits eine Funktion oder Diagramm\nmit der gleichen Bezeichnung.\n\nBezeichner wurde nicht geändert.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return true;
+            }
+            return false;
         }
 
         private void toolStripButtonCompute_Click(object sender, EventArgs e)

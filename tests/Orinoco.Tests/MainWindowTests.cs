@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using Orinoco.Computation.PredefinedFunctions;
 using Xunit;
 
 namespace Orinoco.Tests
