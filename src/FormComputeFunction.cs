@@ -154,7 +154,7 @@ namespace Orinoco
                     PerformLayout();
 
                     Button b = new Button();
-                    b.Size = new Size(90, 20);
+                    b.Size = new Size(90, 23);
                     b.Text = "Berechnen";
                     // The button's Tag is the same CompOutput as its text box's Tag;
                     // Compute_Clicked finds the box by this shared reference.
