@@ -54,6 +54,7 @@ namespace Orinoco
         {
             CompInput myComp = new CompInput(this.CountComponentOfType(typeof(CompInput)) + 1, this);
             myComp.SetFontSize(fontSize);
+            myComp.BlackWhite = Model.GetInstance().BlackWhite;
             Components.Add(myComp);
             return myComp;
         }
@@ -62,6 +63,7 @@ namespace Orinoco
         {
             CompOutput myComp = new CompOutput(this.CountComponentOfType(typeof(CompOutput)) + 1, this);
             myComp.SetFontSize(fontSize);
+            myComp.BlackWhite = Model.GetInstance().BlackWhite;
             Components.Add(myComp);
             evaluationOutput = myComp;
             return myComp;
@@ -71,6 +73,7 @@ namespace Orinoco
         {
             CompConstant myComp = new CompConstant(this.CountComponentOfType(typeof(CompConstant)) + 1, this);
             myComp.SetFontSize(fontSize);
+            myComp.BlackWhite = Model.GetInstance().BlackWhite;
             Components.Add(myComp);
             return myComp;
         }
@@ -79,6 +82,7 @@ namespace Orinoco
         {
             CompFunction myComp = new CompFunction(this.CountComponentOfType(typeof(CompFunction)) + 1, this);
             myComp.SetFontSize(fontSize);
+            myComp.BlackWhite = Model.GetInstance().BlackWhite;
             Components.Add(myComp);
             return myComp;
         }
@@ -86,6 +90,7 @@ namespace Orinoco
         public CompDistributor AddDistributor()
         {
             CompDistributor myComp = new CompDistributor(this.CountComponentOfType(typeof(CompDistributor)), this);
+            myComp.BlackWhite = Model.GetInstance().BlackWhite;
             Components.Add(myComp);
             return myComp;
         }

@@ -83,6 +83,8 @@ namespace Orinoco.Tests
                 Assert.True(Model.GetInstance().BlackWhite);
                 Assert.True(first.BlackWhite && second.BlackWhite);
                 Assert.Equal(System.Drawing.Color.White.ToArgb(), second.Patch.GetPixel(second.Width / 2, 3).ToArgb());
+                Components.CompOutput added = first.GetFunction().AddOutput();
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), added.Patch.GetPixel(added.Width / 2, 3).ToArgb());
             }
             finally
             {
