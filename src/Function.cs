@@ -5,6 +5,7 @@ using Orinoco.Components;
 using System.Drawing;
 using Orinoco.Components.ConnectorRules;
 using Orinoco.Computation;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 
@@ -325,17 +326,22 @@ namespace Orinoco
         public void Serialize(string FilePathName)
         {
             BinaryFormatter formatter = new BinaryFormatter();
-            FileStream s = new FileStream(FilePathName, FileMode.Create);
-            formatter.Serialize(s, this);
-            s.Close();
+            using (FileStream s = new FileStream(FilePathName, FileMode.Create))
+            {
+                formatter.Serialize(s, this);
+            }
         }
 
         public static Function Deserialize(String FilePathName)
         {
             BinaryFormatter formatter = new BinaryFormatter();
-            FileStream s = new FileStream(FilePathName, FileMode.Open);
-            Function myFunc = (Function)formatter.Deserialize(s);
-            s.Close();
+            // Eine Datei aus fremder Hand darf nur die Typen eines Datenflussdiagramms erzeugen.
+            formatter.Binder = new FunctionBinder();
+            Function myFunc;
+            using (FileStream s = new FileStream(FilePathName, FileMode.Open))
+            {
+                myFunc = (Function)formatter.Deserialize(s);
+            }
             myFunc.SubscriberList = new List<Subscriber>();
             return myFunc;
         }
@@ -401,6 +407,30 @@ namespace Orinoco
         }
 
 
+
+        /// <summary>
+        /// Lässt beim Öffnen nur die Typen zu, aus denen eine gespeicherte Funktion besteht: die
+        /// Klassen von Orinoco, Listen davon und Bild und Schrift der Komponenten. Jeder andere Typ
+        /// bricht das Öffnen mit einer SerializationException ab.
+        /// </summary>
+        private class FunctionBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !IsAllowed(type))
+                    throw new SerializationException("Der Typ " + typeName + " gehört nicht zu einem Datenflussdiagramm.");
+                return type;
+            }
+
+            private static bool IsAllowed(Type type_p)
+            {
+                if (type_p.IsGenericType)
+                    return type_p.GetGenericTypeDefinition() == typeof(List<>) && IsAllowed(type_p.GetGenericArguments()[0]);
+                return type_p.Assembly == typeof(Function).Assembly || type_p == typeof(Bitmap) || type_p == typeof(Font)
+                    || type_p == typeof(FontStyle) || type_p == typeof(GraphicsUnit);
+            }
+        }
 
         private static int CompareConnector(OrinocoConnector c1, OrinocoConnector c2)
         {

@@ -84,9 +84,8 @@ namespace Orinoco
             row = ResolveRow(cellReference_p);
 
             // Only the first letter counts, so "AB3" reads column A. An empty reference or one
-            // without capital letters makes col empty and col[0] throws IndexOutOfRangeException
-            // outside the try block.
-            iCol = (int)col[0] - 65;
+            // without capital letters has no column and gives null below.
+            iCol = col.Length > 0 ? (int)col[0] - 65 : -1;
             // When the digits are missing or don't parse, iRow stays 0 and the check below lets
             // through a row of -1.
             Int32.TryParse(row, out iRow);

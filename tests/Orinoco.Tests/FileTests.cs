@@ -64,6 +64,17 @@ namespace Orinoco.Tests
             Assert.Equal(savedName, loaded.Name);
             Assert.Same(loaded, Model.GetInstance().GetFunction(savedName));
             Assert.Equal("3,5", loaded.Compute(new List<Computation.OrinocoValue> { new Computation.OrinocoValue("1,5"), new Computation.OrinocoValue(2) }).ToString());
+
+            // A file that holds a type from outside the program is not opened.
+            f.GetComponentList().Add(new ForeignInput(f));
+            f.Serialize(file);
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => Function.Deserialize(file));
+        }
+
+        [Serializable]
+        class ForeignInput : Components.CompInput
+        {
+            public ForeignInput(Function f) : base(9, f) { }
         }
 
         [Fact]

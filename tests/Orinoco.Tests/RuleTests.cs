@@ -50,6 +50,8 @@ namespace Orinoco.Tests
             Assert.Equal("letzte", table.GetValue("Z30"));
             Assert.Null(table.GetValue("A31"));
             Assert.Null(table.GetValue("B2"));
+            Assert.Null(table.GetValue(""));
+            Assert.Null(table.GetValue("b2"));
         }
 
         [Fact]
