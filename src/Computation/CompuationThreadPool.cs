@@ -23,7 +23,8 @@ namespace Orinoco.Computation
             // reaches the StackMonitor limit of 100000 calls before the stack overflows.
             Thread thread = new Thread(new ThreadStart(calc.StartComputation), 1024 * 1024 * 512);
 
-            // Finished threads stay in the list; IsAlive checks skip them.
+            // Finished threads leave the list before a new one is added.
+            ThreadList.RemoveAll(t => !t.IsAlive);
             ThreadList.Add(thread);
 
             thread.Start();

@@ -43,8 +43,6 @@ namespace Orinoco.Computation
             }
             try
             {
-                // Only NestingException is caught here; any other exception ends the method with
-                // the button still disabled.
                 resultString = et.Compute(null);
             }
 
@@ -55,6 +53,12 @@ namespace Orinoco.Computation
                      "Fehler",
                      System.Windows.Forms.MessageBoxButtons.OK,
                      System.Windows.Forms.MessageBoxIcon.Error);
+                resultString = "Fehler!";
+            }
+            catch (System.Exception)
+            {
+                // Jeder andere Fehler der Berechnung (z.B. falsche Anzahl Argumente einer
+                // selbst definierten Funktion) wird als Fehler ausgegeben und gibt den Button frei.
                 resultString = "Fehler!";
             }
             if (this.textOutput.InvokeRequired)

@@ -16,6 +16,7 @@ namespace Orinoco.Computation
         protected CycleEcxeption(
           SerializationInfo info,
           StreamingContext context)
+          : base(info, context)
         { }
     }
 }

@@ -15,6 +15,7 @@ namespace Orinoco.Computation
         protected DatatypeNotAvailableEcxeption(
           SerializationInfo info,
           StreamingContext context)
+          : base(info, context)
         { }
     }
 }

@@ -27,6 +27,7 @@ namespace Orinoco.Computation
 		protected NestingException(
 			SerializationInfo info,
 			StreamingContext context)
+			:base(info, context)
 		{
 		}
 	}

@@ -63,9 +63,9 @@ namespace Orinoco.Computation
 		{
 			AvailableDatatypes.Add(TYPE_DOUBLE);
 			v_double = v_p;
-			// Whole-valued doubles are also usable as ints. For example, 3.0 gives int 3, while
-			// 3.5 stays double only.
-			if(Math.Round(v_p) == v_p)
+			// Whole-valued doubles within the int range are also usable as ints. For example, 3.0
+			// gives int 3, while 3.5 and 1e10 stay double only.
+			if(Math.Round(v_p) == v_p && v_p >= int.MinValue && v_p <= int.MaxValue)
 			{
 				AvailableDatatypes.Add(TYPE_INT);
 				v_int = (int)v_p;

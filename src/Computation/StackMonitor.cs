@@ -40,9 +40,7 @@ namespace Orinoco.Computation
 
             set
             {
-                // The test reads the current limit, not the new value, so zero or negative values
-                // can be set while the limit is positive.
-                if (maxNesting <= 0)
+                if (value <= 0)
                 {
                     throw new ArgumentException();
                 }
@@ -95,8 +93,6 @@ namespace Orinoco.Computation
                     System.Console.WriteLine("Nesting: " + CallCounter);
                     // Add throws if the id is already in use.
                     stack.Add(CallCounter, call_p);
-                    // The counter only grows; RemoveCall does not lower it, so the limit bounds
-                    // the total number of calls, not the current depth.
                     CallCounter++;
                     return i;
                 }
@@ -110,8 +106,11 @@ namespace Orinoco.Computation
         {
             lock (Lock)
             {
-                // An unknown id is ignored.
-                stack.Remove(id_p);
+                // An unknown id is ignored; a removed call lowers the depth again.
+                if (stack.Remove(id_p))
+                {
+                    CallCounter--;
+                }
             }
         }
 

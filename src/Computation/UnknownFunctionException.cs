@@ -33,11 +33,8 @@ namespace Orinoco.Computation
         {
         }
 
-        /// <summary>
-        /// Does not pass info and context to the base constructor, so deserialised instances do not
-        /// restore the stored message.
-        /// </summary>
         protected UnknownFunctionException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
         {
         }
     }

@@ -38,6 +38,7 @@ namespace Orinoco.Computation
         protected WrongNumberOfArgumentsException(
         SerializationInfo info, 
         StreamingContext context) 
+            : base(info, context)
         {
 
         }

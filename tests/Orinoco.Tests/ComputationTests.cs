@@ -100,6 +100,14 @@ namespace Orinoco.Tests
             Diagrams.Flow(caller, call, o);
 
             Assert.Equal("12,5", Compute(caller, "2,5"));
+
+            // Called with one argument too few, the dialog shows Fehler! and frees its button.
+            caller.RemoveComponent(c);
+            FormComputeFunction form = new FormComputeFunction(caller);
+            TextBox result = Ui.Compute(form, "radioButtonNoVisualisation", "2,5");
+            Button compute = Ui.Field<List<Button>>(form, "ButtonStartComputationList")[0];
+            Ui.WaitFor(() => result.Text == "Fehler!" && compute.Enabled);
+            form.Close();
         }
 
         [Fact]
@@ -114,6 +122,11 @@ namespace Orinoco.Tests
             Diagrams.Flow(f, self, f.AddOutput());
 
             Assert.Throws<NestingException>(() => f.Compute(new List<OrinocoValue> { new OrinocoValue(1) }, new StackMonitor(50)));
+
+            // The limit bounds the depth: calls that have returned no longer count.
+            StackMonitor monitor = new StackMonitor(1);
+            monitor.RemoveCall(monitor.AddCall("A"));
+            monitor.RemoveCall(monitor.AddCall("A"));
         }
     }
 }

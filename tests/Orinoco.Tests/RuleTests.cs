@@ -40,6 +40,7 @@ namespace Orinoco.Tests
             Assert.True(truth.GetBoolValue());
             Assert.Equal("WAHR", truth.ToString());
             Assert.Throws<DatatypeNotAvailableEcxeption>(() => text.GetDoubleValue());
+            Assert.False(new OrinocoValue(1e10).IsTypeOf(OrinocoValue.TYPE_INT));
         }
 
         [Fact]

@@ -59,7 +59,8 @@ namespace Orinoco.Computation.Term
                     }
                 }
             }
-            return terms;
+            // Without any output there is no term; null lets the window say so.
+            return terms.Count > 0 ? terms : null;
         }
 
 
