@@ -170,6 +170,8 @@ namespace Orinoco.Tests
                 ownSignature = Ui.Field<Label>(dialog, "labelFunctionName").Text;
                 Ui.Field<RadioButton>(dialog, "radioMath").Checked = true;
                 Assert.DoesNotContain("UND", list.Items.Cast<string>());
+                list.SelectedItem = "ZUFALLSZAHL";
+                Assert.Equal("0", Ui.Field<Label>(dialog, "labelNumOfArguments").Text);
                 list.SelectedItem = "GGT";
                 arguments = Ui.Field<Label>(dialog, "labelNumOfArguments").Text;
                 Remove(dialog);

@@ -25,6 +25,9 @@ namespace Orinoco.Tests
         [InlineData("ODER", "FALSCH", "WAHR", "WAHR")]
         [InlineData("MONAT", "45366", "3")]
         [InlineData("IDENTITÄT", "x", "x")]
+        [InlineData("STUNDE", "45000,541666666666664", "13")]
+        [InlineData("SEKUNDE", "0,0001273148148148148", "11")]
+        [InlineData("AUFRUNDEN", "1,1", "2", "1,1")]
         public void FunctionComputesItsResult(string name, params string[] argsAndResult)
         {
             Assert.Equal(argsAndResult.Last(), Call(name, argsAndResult.Take(argsAndResult.Length - 1).ToArray()));
@@ -37,6 +40,7 @@ namespace Orinoco.Tests
         [InlineData("TAG", "x")]
         [InlineData("KLEIN", "a", "b")]
         [InlineData("SUMME", "1", "x")]
+        [InlineData("LINKS", "abc", "-1")]
         public void WrongArgumentGivesError(string name, params string[] args)
         {
             Assert.Equal("Fehler", Call(name, args));

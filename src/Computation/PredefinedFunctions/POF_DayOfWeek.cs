@@ -7,15 +7,22 @@ namespace Orinoco.Computation.PredefinedFunctions
     {
         public OrinocoValue Compute(System.Collections.Generic.List<OrinocoValue> arguments_p)
         {
-            // Requires exactly one value of double type; an int argument yields the error value.
-            // The list is not expanded.
+            // Requires exactly one number; ints carry the double type too. The list is not
+            // expanded.
             if (arguments_p != null && arguments_p.Count == 1 && arguments_p[0].IsTypeOf(OrinocoValue.TYPE_DOUBLE))
             {
                 // The fractional part of the day does not affect the weekday. AddDays throws if
-                // the result is outside the DateTime range, and that is not caught here.
-                DateTime date = Model.OriginDateTime.AddDays(arguments_p[0].GetDoubleValue());
-                // Der Sonntag muss den Wert 1 zurück geben, daher +1
-                return new OrinocoValue((int)date.DayOfWeek + 1);
+                // the result is outside the DateTime range, which gives the error value.
+                try
+                {
+                    DateTime date = Model.OriginDateTime.AddDays(arguments_p[0].GetDoubleValue());
+                    // Der Sonntag muss den Wert 1 zurück geben, daher +1
+                    return new OrinocoValue((int)date.DayOfWeek + 1);
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    return OrinocoValue.CreateErrorValue();
+                }
                 
             }
             else

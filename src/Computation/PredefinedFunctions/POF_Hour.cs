@@ -13,10 +13,11 @@ namespace Orinoco.Computation.PredefinedFunctions
                 // Zeitanteil berechnen
                 double time = arguments_p[0].GetDoubleValue();
                 // The cast drops the whole days, leaving the day fraction. For 45000.75 the
-                // fraction is 0.75, and 0.75 × 24 truncates to hour 18.
+                // fraction is 0.75, which is 64800 seconds, hour 18. The fraction is rounded to
+                // whole seconds first, as it lies a little below the exact value on a full hour.
                 time -= (int) time;
 
-                int hour = (int)(time * 24);
+                int hour = (int)System.Math.Round(time * 86400) / 3600 % 24;
 
                 return new OrinocoValue(hour);
 

@@ -8,12 +8,12 @@ namespace Orinoco.Computation.PredefinedFunctions
 
         public OrinocoValue Compute(List<OrinocoValue> arguments_p)
         {
-            // The second argument must be an int; the first is taken as text through ToString.
-            if (arguments_p != null && arguments_p.Count == 2 &&  arguments_p[1].IsTypeOf(OrinocoValue.TYPE_INT))
+            // The second argument must be an int of at least 0; the first is taken as text through
+            // ToString.
+            if (arguments_p != null && arguments_p.Count == 2 &&  arguments_p[1].IsTypeOf(OrinocoValue.TYPE_INT) && arguments_p[1].GetIntValue() >= 0)
             {
                 int length = arguments_p[1].GetIntValue();
-                // A count longer than the text returns the whole text; a negative count makes
-                // Substring throw.
+                // A count longer than the text returns the whole text.
                 if (length >= arguments_p[0].ToString().Length)
                 {
                     length = arguments_p[0].ToString().Length;

@@ -25,7 +25,9 @@ namespace Orinoco.Computation.PredefinedFunctions{
 				// hours, then 0.01 remains, and 0.01 times 1440 gives 14 minutes.
 				time -= hours / 24.0;
 				
-				int minutes = (int)(time * 60 * 24);
+				// Rounded to whole seconds first, as the rest lies a little below the exact value
+				// on a full minute.
+				int minutes = (int)Math.Round(time * 60 * 60 * 24) / 60 % 60;
 				
 				return new OrinocoValue(minutes);
 			}

@@ -11,8 +11,8 @@ namespace Orinoco.Computation.PredefinedFunctions
         ///<inheritdoc/>
         public OrinocoValue Compute(List<OrinocoValue> arguments_p)
         {
-            // Die Funktion muss genau ein Argument haben.
-            if (arguments_p != null && arguments_p.Count == 1)
+            // Die Funktion muss mindestens ein Argument haben.
+            if (arguments_p != null && arguments_p.Count >= 1)
                 return arguments_p[0];  // Das erste Argument zurückgeben.
             else
                 return OrinocoValue.CreateErrorValue();
@@ -22,16 +22,15 @@ namespace Orinoco.Computation.PredefinedFunctions
         ///<inheritdoc/>
         public string GetFunctionName()
         {
-            // Exactly one argument is returned as the same object; zero or several arguments yield
-            // the error value.
+            // The first argument is returned as the same object; no argument yields the error
+            // value.
             return "IDENTITÄT";
         }
 
         ///<inheritdoc/>
         public int GetNumOfArguments()
         {
-            // The argument count is open here, so the one-argument rule is enforced only in
-            // Compute.
+            // The argument count is open; Compute only needs at least one.
             return -1;
         }
 

@@ -26,7 +26,8 @@ namespace Orinoco.Computation.PredefinedFunctions
 					{
 						return OrinocoValue.CreateErrorValue();
 					}
-					return new OrinocoValue((int)(a / b));
+					// Truncated toward zero; a quotient beyond the int range stays a whole double.
+					return new OrinocoValue(Math.Truncate(a / b));
 				}
 				catch (DatatypeNotAvailableEcxeption)
 				{

@@ -10,6 +10,12 @@ namespace Orinoco.Computation.PredefinedFunctions
     class POF_Random : IComputableFunction
     {
         /**
+         * Ein gemeinsamer Generator, damit schnell aufeinander folgende Aufrufe nicht denselben
+         * Startwert aus der Uhr erhalten.
+         */
+        private static readonly Random rand = new Random();
+
+        /**
          * Erzeugt eine Zufallszahl zwischen 0 und 1
          * @param arguments_p Liste der Argumente
          * 
@@ -23,10 +29,12 @@ namespace Orinoco.Computation.PredefinedFunctions
             {
                 try
                 {
-                    // A new Random per call is seeded from the clock, so calls in quick succession
-                    // can return the same number.
-                    System.Random rand = new Random();
-                    double d = rand.NextDouble();
+                    double d;
+                    // Computations run on several threads, Random is not thread-safe.
+                    lock (rand)
+                    {
+                        d = rand.NextDouble();
+                    }
                     ret = new OrinocoValue(d);
                 }
                 catch(Exception)
@@ -58,7 +66,7 @@ namespace Orinoco.Computation.PredefinedFunctions
          */
         public int GetNumOfArguments()
         {
-            return 1;
+            return 0;
         }
 
         /**

@@ -11,6 +11,12 @@ namespace Orinoco.Computation.PredefinedFunctions
     class POF_RandomInterval : IComputableFunction
     {
         /**
+         * Ein gemeinsamer Generator, damit schnell aufeinander folgende Aufrufe nicht denselben
+         * Startwert aus der Uhr erhalten.
+         */
+        private static readonly Random rand = new Random();
+
+        /**
          * Gibt eine zufällige ganze Zahl aus, die im Intervall zwischen den angegebenen Werten a und b
          * (beide Grenzen eingeschlossen) liegt. Die Reihenfolge der Grenzen spielt keine Rolle.
          * 
@@ -20,11 +26,13 @@ namespace Orinoco.Computation.PredefinedFunctions
         {
             if (arguments_p != null && arguments_p.Count == 2 && arguments_p[0].IsTypeOf(OrinocoValue.TYPE_INT) && arguments_p[1].IsTypeOf(OrinocoValue.TYPE_INT))
             {
-                // A new Random per call, so calls close together can give the same number.
-                Random rand = new Random();                
+                int ret;
                 // The upper bound of Random.Next is exclusive, hence +1; example a=5, b=2 gives 2
                 // to 5. If the larger bound is int.MaxValue, +1 overflows and Next throws.
-                int ret = rand.Next(Math.Min(arguments_p[0].GetIntValue(),arguments_p[1].GetIntValue()), Math.Max(arguments_p[0].GetIntValue(), arguments_p[1].GetIntValue())+1);
+                lock (rand)
+                {
+                    ret = rand.Next(Math.Min(arguments_p[0].GetIntValue(),arguments_p[1].GetIntValue()), Math.Max(arguments_p[0].GetIntValue(), arguments_p[1].GetIntValue())+1);
+                }
                 return new OrinocoValue(ret);
             }
 

@@ -11,11 +11,10 @@ namespace Orinoco.Computation.PredefinedFunctions
     {
         public OrinocoValue Compute(List<OrinocoValue> arguments_p)
         {
-            // Requires exactly three arguments; other counts give an error value.
-            if (arguments_p != null && arguments_p.Count == 3)
+            // Requires exactly three arguments and a search text that is not empty; anything else
+            // gives an error value.
+            if (arguments_p != null && arguments_p.Count == 3 && arguments_p[1].ToString() != "")
             {
-                // String.Replace throws if the search text is empty, and here that exception is
-                // not caught.
                 return new OrinocoValue(arguments_p[0].ToString().Replace(arguments_p[1].ToString(), arguments_p[2].ToString()));
             }
             else

@@ -17,9 +17,8 @@ namespace Orinoco.Computation.PredefinedFunctions
         public OrinocoValue Compute(List<OrinocoValue> arguments_p)
         {
             OrinocoValue ret;
-            // Places must be a non-negative integer; Math.Round accepts at most 15 and throws
-            // above that.
-            if (arguments_p != null && arguments_p.Count == 2 && arguments_p[0].IsTypeOf(OrinocoValue.TYPE_DOUBLE)  && arguments_p[1].IsTypeOf(OrinocoValue.TYPE_INT) && arguments_p[1].GetIntValue() >= 0)
+            // Places must be an integer from 0 to 15, the range that Math.Round accepts.
+            if (arguments_p != null && arguments_p.Count == 2 && arguments_p[0].IsTypeOf(OrinocoValue.TYPE_DOUBLE)  && arguments_p[1].IsTypeOf(OrinocoValue.TYPE_INT) && arguments_p[1].GetIntValue() >= 0 && arguments_p[1].GetIntValue() <= 15)
             {
                 try
                 {

@@ -28,8 +28,9 @@ namespace Orinoco.Computation.PredefinedFunctions
         // n = 2 becomes 314.159.
         value *= Math.Pow(10, scale); // 10 ^ (1/2/3etc.)
         // Floor rounds toward negative infinity, so negative values move away from zero: -1.234
-        // with n = 1 gives -1.3.
-        value = Math.Floor(value);
+        // with n = 1 gives -1.3. The binary shortfall of scaling (0.29 * 100 = 28.999999999999996)
+        // is added back before flooring, so a value that already has n decimals stays as it is.
+        value = Math.Floor(value + Math.Abs(value) * 1e-14);
         // Scales back; 314 becomes 3.14. Binary doubles can leave small representation errors in
         // the result.
         value /= Math.Pow(10, scale);

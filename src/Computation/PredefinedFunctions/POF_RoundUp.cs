@@ -20,9 +20,11 @@ namespace Orinoco.Computation.PredefinedFunctions
                 double numberOfPositions = arguments_p[1].GetDoubleValue();
 
                 // Scales, ceils and scales back, for example 2.341 with n = 2 gives 234.1, then
-                // 235, then 2.35. A negative n rounds up to tens, hundreds and so on.
+                // 235, then 2.35. A negative n rounds up to tens, hundreds and so on. The binary
+                // excess of scaling (1.1 * 100 = 110.00000000000001) is taken off before ceiling,
+                // so a value that already has n decimals stays as it is.
                 value = value * Math.Pow(10, numberOfPositions);
-                value = Math.Ceiling(value);
+                value = Math.Ceiling(value - Math.Abs(value) * 1e-14);
                 value = value / Math.Pow(10, numberOfPositions);
 
                 return new OrinocoValue(value);

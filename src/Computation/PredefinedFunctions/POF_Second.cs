@@ -28,9 +28,10 @@ namespace Orinoco.Computation.PredefinedFunctions
                 time -= (minutes / (60.0 * 24.0));
 
                 // Sekunden berechnen
-                int second = (int)(time * 60 * 60 * 24);
+                // Rounded to the nearest second, as the rest lies a little below the exact value;
+                // a rest of a whole minute gives 0.
+                int second = (int)System.Math.Round(time * 60 * 60 * 24) % 60;
 
-                // Each step truncates rather than rounds, so partial seconds are dropped.
                 return new OrinocoValue(second);
 
             }
