@@ -208,10 +208,17 @@ namespace Orinoco
                     System.Drawing.Drawing2D.AdjustableArrowCap arrow = new System.Drawing.Drawing2D.AdjustableArrowCap(5, 5);
                     p.CustomEndCap = arrow;
                     g.DrawLine(p, FlowStart.X, FlowStart.Y, FlowStop.X, FlowStop.Y);
+                    arrow.Dispose();
+                    p.Dispose();
 
                     StatusText.Text = "Pfeil zum Zielelement des Datenflusses ziehen";
                 }
 
+                // Only a Graphics made here is released; a passed one belongs to the caller.
+                if (g_p == null)
+                {
+                    g.Dispose();
+                }
             }
         }
 
@@ -230,13 +237,12 @@ namespace Orinoco
                     DrawComponents();
                 }
 
-                CreateGraphics().DrawImageUnscaled(canvas, 0, 0);
+                using (Graphics screen = CreateGraphics())
+                    screen.DrawImageUnscaled(canvas, 0, 0);
             }
             else if (State == STATE_PUT_NEW_COMPONENT || State == STATE_MOVE_COMPONENT)
             {
                 Graphics g = Graphics.FromImage(canvas);
-
-                DrawComponents();
 
                 // Clamp so the component stays fully inside the client area. Example: with client
                 // width 636 and component width 70, X stays within 0..566. DragOffset keeps the
@@ -255,7 +261,12 @@ namespace Orinoco
                 
                 else { function.Highlight(e.X, e.Y, false); }
 
-                CreateGraphics().DrawImageUnscaled(canvas, 0, 0);
+                // Drawn after the component has moved, so the window shows where it is now.
+                DrawComponents(g);
+                g.Dispose();
+
+                using (Graphics screen = CreateGraphics())
+                    screen.DrawImageUnscaled(canvas, 0, 0);
 
             }
         }
@@ -272,7 +283,8 @@ namespace Orinoco
             // form.
             canvas = new Bitmap(Width, Height);
             DrawComponents();
-            CreateGraphics().DrawImageUnscaled(canvas, 0, 0);
+            using (Graphics screen = CreateGraphics())
+                screen.DrawImageUnscaled(canvas, 0, 0);
             Notify();
         }
 
@@ -414,7 +426,7 @@ namespace Orinoco
                                 curComponent.GetType() == typeof(CompOutput))
                             {
                                 // The old connector is removed before its replacement is added. If
-                                // AddConnector rejects the new one, the flow is gone and only the
+                                // AddConnector rejects the new one, the old flow is put back and the
                                 // status text reports it.
                                 function.RemoveConnector(connEndComp.GetConnector());
 
@@ -422,7 +434,7 @@ namespace Orinoco
                                 // connector slot and 2 for the one in the second slot. All
                                 // connector constructions here follow this.
                                 if(!function.AddConnector( new OrinocoConnector(curComponent, curComponent.CalcPositionCoefficient(e.X, e.Y, 1), tempConn.ComponentOut, tempConn.PositionOut)))
-                                { StatusText.Text = "Dieser Datenfluss ist nicht erlaubt!";}
+                                { StatusText.Text = "Dieser Datenfluss ist nicht erlaubt!"; function.AddConnector(tempConn); }
                                 else
                                 {StatusText.Text = "";}
 
@@ -446,7 +458,7 @@ namespace Orinoco
                                 function.RemoveConnector(connEndComp.GetConnector());
 
                                 if(!function.AddConnector(new OrinocoConnector(tempConn.ComponentIn, tempConn.PositionIn, curComponent, curComponent.CalcPositionCoefficient(e.X, e.Y, 2))))
-                                { StatusText.Text = "Dieser Datenfluss ist nicht erlaubt!"; }
+                                { StatusText.Text = "Dieser Datenfluss ist nicht erlaubt!"; function.AddConnector(tempConn); }
                                 else
                                 { StatusText.Text = ""; }
 
@@ -741,6 +753,7 @@ namespace Orinoco
             Bitmap img = exporter.RenderFunction();
 
             args.Graphics.DrawImageUnscaled(img, (int)args.Graphics.VisibleClipBounds.Left , (int)args.Graphics.VisibleClipBounds.Top);
+            img.Dispose();
         }
 
 

@@ -173,6 +173,7 @@ namespace Orinoco
                     {
                         MessageBox.Show("Unbekanntes Format! Bild nicht gespeichert.");
                     }
+                    functionImage.Dispose();
 
                 }
             }

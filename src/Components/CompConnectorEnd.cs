@@ -83,7 +83,9 @@ namespace Orinoco.Components
 
                 //Ellipse -> 16 x 16
                 g.DrawEllipse(pen, 2, 2, 16, 16);
+                pen.Dispose();
             }
+            g.Dispose();
         }
 
         /**

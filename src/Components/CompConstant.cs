@@ -30,7 +30,9 @@ namespace Orinoco.Components
             }
             
             //Measure the size of the text and adjust the size of the component accordingly
-            SizeF textsize = Graphics.FromImage(patch).MeasureString(textToSet, this.font);
+            SizeF textsize;
+            using (Graphics measure = Graphics.FromImage(patch))
+                textsize = measure.MeasureString(textToSet, this.font);
             this.height = (int)(textsize.Height);
             this.width = (int)(textsize.Width);
 
@@ -51,13 +53,15 @@ namespace Orinoco.Components
                 fillBrush = Brushes.White;
             graph.FillRectangle(fillBrush, 0, 0, width-1, height-1);
             if(this.highlighted)
-                graph.DrawRectangle(new Pen(Brushes.Pink, 6), 0, 0, width-1, height-1);
+                using (Pen pen = new Pen(Brushes.Pink, 6))
+                    graph.DrawRectangle(pen, 0, 0, width-1, height-1);
 
             //If white, use black text for better printing qualities
             if(blackWhite)
                 graph.DrawString(textToSet, font, Brushes.Black, 0 , 0);
             else
                 graph.DrawString(textToSet, font, Brushes.White, 0, 0);
+            graph.Dispose();
         }
 
         public override void ShowConfigWindow(int x_p, int y_p)

@@ -58,6 +58,8 @@ namespace Orinoco.Components
         bePen = new System.Drawing.Pen(Brushes.Black, 2);
       }
       g.DrawEllipse(bePen, 2, 2, width - 5, height - 5);
+      bePen.Dispose();
+      g.Dispose();
       #endregion
     }
 

@@ -29,7 +29,9 @@ namespace Orinoco.Components
             if(textToSet == null || textToSet.Length<1)
                 textToSet = " ";
 
-            SizeF textsize = Graphics.FromImage(patch).MeasureString(textToSet, this.font);
+            SizeF textsize;
+            using (Graphics measure = Graphics.FromImage(patch))
+                textsize = measure.MeasureString(textToSet, this.font);
             this.height = (int)(textsize.Height *2) +13;
             this.width = (int)(textsize.Width +textsize.Height) + 11;
             if (this.width < 100) this.width = 100;
@@ -59,6 +61,9 @@ namespace Orinoco.Components
                 double gearWidth = (double)gear.Width / ratio;
                 graph.DrawImage(gear, (float)(width / 2f - gearWidth / 2), 0, (float)gearWidth, (float)height);
             }
+            format.Dispose();
+            pen.Dispose();
+            graph.Dispose();
         }
 
         public override void ShowConfigWindow(int x_p, int y_p)

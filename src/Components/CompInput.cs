@@ -46,7 +46,8 @@ namespace Orinoco.Components
                 TextAsStr = " ";
 
             SizeF textSize;
-            textSize = Graphics.FromImage(patch).MeasureString(TextAsStr, font);
+            using (Graphics measure = Graphics.FromImage(patch))
+                textSize = measure.MeasureString(TextAsStr, font);
             // Height is twice the text height, leaving a quarter-height margin above and below the
             // text drawn at height / 4.
             this.height = (int)(textSize.Height * 2);
@@ -87,6 +88,8 @@ namespace Orinoco.Components
             }
 
             g.DrawString(TextAsStr, font, Brushes.Black, height / 4, height / 4);
+            pen.Dispose();
+            g.Dispose();
         }
 
 

@@ -29,7 +29,9 @@ namespace Orinoco.Components
 
 
             //Berechnung der Textgröße
-            SizeF textSize = Graphics.FromImage(this.patch).MeasureString(myText, font);
+            SizeF textSize;
+            using (Graphics measure = Graphics.FromImage(this.patch))
+                textSize = measure.MeasureString(myText, font);
             // The box is twice the text height and the text width plus one text height, e.g. text
             // 50x12 gives 62x24; the text sits a quarter height in from the top left.
             this.height = (int)(textSize.Height * 2);
@@ -71,6 +73,8 @@ namespace Orinoco.Components
 
             g2.DrawRectangle(myPen, 0, 0, width - 1, height - 1);
             g2.DrawString(myText, font, Brushes.Black, height / 4, height / 4);
+            myPen.Dispose();
+            g2.Dispose();
         }// end method updatePatch
 
         // begin method ShowConfigWindow

@@ -46,7 +46,9 @@ namespace Orinoco.Components
             }
 
             //render patch
-            SizeF fontStep = System.Drawing.Graphics.FromImage(this.patch).MeasureString(strVal, this.font);            
+            SizeF fontStep;
+            using (Graphics measure = Graphics.FromImage(this.patch))
+                fontStep = measure.MeasureString(strVal, this.font);
             this.height = (int)fontStep.Height;
             this.width = (int)fontStep.Width;
             this.patch.Dispose();
@@ -71,7 +73,8 @@ namespace Orinoco.Components
 
             //output value            
             gp.DrawString(strVal, this.font, Brushes.Black, 0, 0);
-            
+            p.Dispose();
+            gp.Dispose();
         }
         public override void ShowConfigWindow(int x_p, int y_p)
         {

@@ -277,10 +277,13 @@ namespace Orinoco.Components{
         /// <param name="fontSize_p"></param>
         public void SetFontSize(int fontSize_p)
         {
-            // A new font object is made each time and the patch is redrawn so the size matches.
+            // A new font object is made each time and the patch is redrawn so the size matches;
+            // the previous font is released after that.
+            Font oldFont = font;
             font = new Font(System.Drawing.FontFamily.GenericSansSerif, fontSize_p);
 
             UpdatePatch();
+            oldFont.Dispose();
         }
 
 

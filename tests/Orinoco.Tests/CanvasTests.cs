@@ -118,11 +118,18 @@ namespace Orinoco.Tests
             Assert.Same(c, flow.ComponentOut);
             Assert.Same(o, flow.ComponentIn);
 
-            CompConnectorEnd stop = f.GetComponentList().OfType<CompConnectorEnd>().Single(e => e.Type == 2);
-            Drag(MouseButtons.Left, stop, 500, 380);
+            // A refused new target keeps the flow as it was.
+            OrinocoComponent o2 = Place("Output", 400, 250);
+            Drag(MouseButtons.Right, a, MidX(o2), MidY(o2));
+            Func<CompConnectorEnd> stop = () => f.GetComponentList().OfType<CompConnectorEnd>().Single(e => e.Type == 2 && e.GetConnector() == flow);
+            Drag(MouseButtons.Left, stop(), MidX(o2), MidY(o2));
+            Assert.Equal("Dieser Datenfluss ist nicht erlaubt!", Status());
+            Assert.Contains(flow, f.GetConnectorList());
 
-            Assert.Empty(f.GetConnectorList());
-            Assert.Empty(f.GetComponentList().OfType<CompConnectorEnd>());
+            Drag(MouseButtons.Left, stop(), 500, 380);
+
+            Assert.DoesNotContain(flow, f.GetConnectorList());
+            Assert.Equal(2, f.GetComponentList().OfType<CompConnectorEnd>().Count());
         }
     
         /// <summary>Left press on the component, then a double-click opens its dialog.</summary>

@@ -30,6 +30,8 @@ namespace Orinoco.Components.Renderer
 				Point componentIn = connector.ComponentIn.CalcConnectorPosition(connector.PositionIn, 1);
 				graphics.DrawLine(pen, componentOut, componentIn);
 			}
+			bigArrow.Dispose();
+			pen.Dispose();
 		}		
 	}
 }

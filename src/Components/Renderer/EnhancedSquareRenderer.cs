@@ -35,6 +35,8 @@ namespace Orinoco.Components.Renderer
         // arrowhead sits at the incoming component.
         graphics.DrawLines(penConnector, CalcPath(c).ToArray());
       }
+      bigArrow.Dispose();
+      penConnector.Dispose();
     }
 
     /// <summary>

@@ -49,6 +49,7 @@ namespace Orinoco.Components.Renderer
 
             // Render all connectors
             cRender.Render(intermediateGraph);
+            intermediateGraph.Dispose();
 
             // Crop image
             Bitmap croppedBmp = new Bitmap(boundingBox.Width, boundingBox.Height);
@@ -57,6 +58,7 @@ namespace Orinoco.Components.Renderer
             // Drawing at the negated top-left moves the box to the origin. For Left 50, Top 20 and
             // a 100x80 box, the 150x100 intermediate is drawn at (-50,-20).
             croppedGraph.DrawImageUnscaled(intermediateBmp, -1 * (boundingBox.Left), -1 * (boundingBox.Top));
+            croppedGraph.Dispose();
             intermediateBmp.Dispose();
 
             return croppedBmp;

@@ -88,9 +88,9 @@ namespace Orinoco.Components.Renderer
                 double moveX = deltaX * coefficent;
                 double moveY = deltaY * coefficent;
 
-                // Adding 0.5 before truncation rounds positive offsets to the nearest pixel.
-                position.X = v1.X + (int)(moveX + 0.5);
-                position.Y = v1.Y + (int)(moveY + 0.5);
+                // Adding 0.5 before flooring rounds offsets of either sign to the nearest pixel.
+                position.X = v1.X + (int)Math.Floor(moveX + 0.5);
+                position.Y = v1.Y + (int)Math.Floor(moveY + 0.5);
             }
 
             return position;

@@ -94,6 +94,8 @@ namespace Orinoco.Components.Renderer
                 // Always four points, so three segments per connector.
                 graphics.DrawLines(pen, points.ToArray());
             }
+            customArrow.Dispose();
+            pen.Dispose();
         }
     }
 }
