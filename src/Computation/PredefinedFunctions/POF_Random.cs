@@ -11,9 +11,9 @@ namespace Orinoco.Computation.PredefinedFunctions
     {
         /**
          * Ein gemeinsamer Generator, damit schnell aufeinander folgende Aufrufe nicht denselben
-         * Startwert aus der Uhr erhalten.
+         * Startwert aus der Uhr erhalten; ZUFALLSBEREICH zieht aus demselben.
          */
-        private static readonly Random rand = new Random();
+        internal static readonly Random rand = new Random();
 
         /**
          * Erzeugt eine Zufallszahl zwischen 0 und 1

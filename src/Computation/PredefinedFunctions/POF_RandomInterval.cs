@@ -11,12 +11,6 @@ namespace Orinoco.Computation.PredefinedFunctions
     class POF_RandomInterval : IComputableFunction
     {
         /**
-         * Ein gemeinsamer Generator, damit schnell aufeinander folgende Aufrufe nicht denselben
-         * Startwert aus der Uhr erhalten.
-         */
-        private static readonly Random rand = new Random();
-
-        /**
          * Gibt eine zufällige ganze Zahl aus, die im Intervall zwischen den angegebenen Werten a und b
          * (beide Grenzen eingeschlossen) liegt. Die Reihenfolge der Grenzen spielt keine Rolle.
          * 
@@ -29,9 +23,9 @@ namespace Orinoco.Computation.PredefinedFunctions
                 int ret;
                 // The upper bound of Random.Next is exclusive, hence +1; example a=5, b=2 gives 2
                 // to 5. If the larger bound is int.MaxValue, +1 overflows and Next throws.
-                lock (rand)
+                lock (POF_Random.rand)
                 {
-                    ret = rand.Next(Math.Min(arguments_p[0].GetIntValue(),arguments_p[1].GetIntValue()), Math.Max(arguments_p[0].GetIntValue(), arguments_p[1].GetIntValue())+1);
+                    ret = POF_Random.rand.Next(Math.Min(arguments_p[0].GetIntValue(),arguments_p[1].GetIntValue()), Math.Max(arguments_p[0].GetIntValue(), arguments_p[1].GetIntValue())+1);
                 }
                 return new OrinocoValue(ret);
             }
