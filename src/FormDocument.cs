@@ -412,13 +412,13 @@ namespace Orinoco
 
                     if (curComponent != null)
                     {
-                        // Type 2 is the start end of the arrow (see the markers below). The
-                        // component it is dropped on fills the first connector slot, while the far
-                        // component and its position are kept.
+                        // The TYPE_STOP end sits at the target of the flow. The component it is
+                        // dropped on fills the first connector slot, while the far component and
+                        // its position are kept.
                         OrinocoConnector tempConn = connEndComp.GetConnector();
 
                         //////////////////////////////////////////// Start arrow
-                        if(connEndComp.Type == 2)
+                        if(connEndComp.Type == CompConnectorEnd.TYPE_STOP)
                         {
                             // this are the only allowed outputs
                             if (curComponent.GetType() == typeof(CompDistributor) ||
@@ -430,10 +430,10 @@ namespace Orinoco
                                 // status text reports it.
                                 function.RemoveConnector(connEndComp.GetConnector());
 
-                                // CalcPositionCoefficient gets 1 for the component in the first
-                                // connector slot and 2 for the one in the second slot. All
+                                // CalcPositionCoefficient gets FLOW_IN for the component in the first
+                                // connector slot and FLOW_OUT for the one in the second slot. All
                                 // connector constructions here follow this.
-                                if(!function.AddConnector( new OrinocoConnector(curComponent, curComponent.CalcPositionCoefficient(e.X, e.Y, 1), tempConn.ComponentOut, tempConn.PositionOut)))
+                                if(!function.AddConnector( new OrinocoConnector(curComponent, curComponent.CalcPositionCoefficient(e.X, e.Y, OrinocoComponent.FLOW_IN), tempConn.ComponentOut, tempConn.PositionOut)))
                                 { StatusText.Text = "Dieser Datenfluss ist nicht erlaubt!"; function.AddConnector(tempConn); }
                                 else
                                 {StatusText.Text = "";}
@@ -457,7 +457,7 @@ namespace Orinoco
                             {
                                 function.RemoveConnector(connEndComp.GetConnector());
 
-                                if(!function.AddConnector(new OrinocoConnector(tempConn.ComponentIn, tempConn.PositionIn, curComponent, curComponent.CalcPositionCoefficient(e.X, e.Y, 2))))
+                                if(!function.AddConnector(new OrinocoConnector(tempConn.ComponentIn, tempConn.PositionIn, curComponent, curComponent.CalcPositionCoefficient(e.X, e.Y, OrinocoComponent.FLOW_OUT))))
                                 { StatusText.Text = "Dieser Datenfluss ist nicht erlaubt!"; function.AddConnector(tempConn); }
                                 else
                                 { StatusText.Text = ""; }
@@ -501,7 +501,7 @@ namespace Orinoco
                        
                         // The source side uses FlowStart, not the release point, so the position
                         // on the source is where the arrow began.
-                        if(!function.AddConnector(new OrinocoConnector(curComponent, curComponent.CalcPositionCoefficient(e.X, e.Y, 1), CurrentComponent, CurrentComponent.CalcPositionCoefficient(FlowStart.X, FlowStart.Y, 2))))
+                        if(!function.AddConnector(new OrinocoConnector(curComponent, curComponent.CalcPositionCoefficient(e.X, e.Y, OrinocoComponent.FLOW_IN), CurrentComponent, CurrentComponent.CalcPositionCoefficient(FlowStart.X, FlowStart.Y, OrinocoComponent.FLOW_OUT))))
                         {StatusText.Text = "Dieser Datenfluss ist nicht erlaubt!";}
                     }
                 }

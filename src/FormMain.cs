@@ -537,7 +537,7 @@ namespace Orinoco
             // another function already holds it. Typing the function's own current name
             // passes that test. The other is when it equals a predefined function name from
             // the provider, which applies even to the function's own name.
-            if (alreadyKnownName != null && function_p.Name != name || (Orinoco.Computation.FunctionProvider.Instance.GetPredefinedFunctionNames(0).Contains<string>(name)))
+            if (alreadyKnownName != null && function_p.Name != name || (Orinoco.Computation.FunctionProvider.Instance.GetPredefinedFunctionNames(Orinoco.Computation.FunctionProvider.FUNCTIONTYPE_ALL).Contains<string>(name)))
             {
                 MessageBox.Show("Im System existiert bereits eine Funktion oder Diagramm\nmit der gleichen Bezeichnung.\n\nBezeichner wurde nicht geändert.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return true;

@@ -111,8 +111,8 @@ namespace Orinoco
             Point c2 = c_p.ComponentIn.CalcConnectorPosition(c_p.PositionIn, OrinocoComponent.FLOW_IN);
 
             //Create two connector end components for highlighting
-            CompConnectorEnd end1 = new CompConnectorEnd(c_p, 1, 0, this);
-            CompConnectorEnd end2 = new CompConnectorEnd(c_p, 2, 0, this);
+            CompConnectorEnd end1 = new CompConnectorEnd(c_p, CompConnectorEnd.TYPE_START, 0, this);
+            CompConnectorEnd end2 = new CompConnectorEnd(c_p, CompConnectorEnd.TYPE_STOP, 0, this);
 
             end1.X = c1.X-10;
             end1.Y = c1.Y-10;
@@ -134,13 +134,13 @@ namespace Orinoco
                 if (c.GetType() == typeof(CompConnectorEnd))
                 {
                     CompConnectorEnd end = (CompConnectorEnd)c;
-                    if (end.Type == 1)
+                    if (end.Type == CompConnectorEnd.TYPE_START)
                     {
-                        p = end.GetConnector().ComponentOut.CalcConnectorPosition(end.GetConnector().PositionOut, 2);
+                        p = end.GetConnector().ComponentOut.CalcConnectorPosition(end.GetConnector().PositionOut, OrinocoComponent.FLOW_OUT);
                     }
                     else
                     {
-                        p = end.GetConnector().ComponentIn.CalcConnectorPosition(end.GetConnector().PositionIn, 1);
+                        p = end.GetConnector().ComponentIn.CalcConnectorPosition(end.GetConnector().PositionIn, OrinocoComponent.FLOW_IN);
                     }
 
                     end.X = p.X - 10;

@@ -110,7 +110,7 @@ namespace Orinoco.Components
         public override double CalcPositionCoefficient(int x_p, int y_p, int type_p)
         {
             // A single connector, so no position coefficient is needed.
-            return -1;
+            return FLOW_ILLEGAL_POSITION;
         }
 
         /**

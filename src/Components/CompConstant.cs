@@ -74,8 +74,8 @@ namespace Orinoco.Components
 
         public override double CalcPositionCoefficient(int x_p, int y_p, int type_p)
         {
-            double coefficient = -1;
-            if (type_p == 2)
+            double coefficient = FLOW_ILLEGAL_POSITION;
+            if (type_p == FLOW_OUT)
             {
                 coefficient = (x_p-this.X);
                 coefficient /= this.Width;
@@ -87,7 +87,7 @@ namespace Orinoco.Components
         public override Point CalcConnectorPosition(double PositionCoefficient, int type_p)
         {
             Point position = new Point(-1, -1);
-            if(type_p == 2)
+            if(type_p == FLOW_OUT)
             {
                 position.X = (int)(PositionCoefficient * Width + 0.5)+this.X;
                 position.Y = this.Y+this.height;

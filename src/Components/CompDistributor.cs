@@ -77,8 +77,8 @@ namespace Orinoco.Components
     /// <inheritdoc/>
     public override double CalcPositionCoefficient(int x_p, int y_p, int type_p)
     {
-      // Type 2 is the outgoing side; any other type gets the middle position.
-      if(type_p == 2) // outgoing connector
+      // FLOW_OUT is the outgoing side; any other type gets the middle position.
+      if(type_p == FLOW_OUT) // outgoing connector
       {
         double radius = (width - 5)/2.0;
         double x0 = X + 2 + radius;
@@ -104,7 +104,7 @@ namespace Orinoco.Components
       double x0 = X + 2 + radius;
       double y0 = Y + 2 + radius;
       // Incoming connectors always sit at top-centre of the bounding box.
-      if(type_p == 1) // incoming connector
+      if(type_p == FLOW_IN) // incoming connector
       {
         pos.X = x + width/2;
         pos.Y = y;

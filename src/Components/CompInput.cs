@@ -105,13 +105,13 @@ namespace Orinoco.Components
 
 
         /// <summary>
-        /// Only type 2 gets a real coefficient, the fraction of the width at x; everything else
+        /// Only FLOW_OUT gets a real coefficient, the fraction of the width at x; everything else
         /// returns -1.
         /// </summary>
         public override double CalcPositionCoefficient(int x_p, int y_p, int type_p)
         {
-            double positionCoefficient = -1;
-            if (type_p == 2)
+            double positionCoefficient = FLOW_ILLEGAL_POSITION;
+            if (type_p == FLOW_OUT)
             {
                 positionCoefficient = x_p - this.x;
                 positionCoefficient = positionCoefficient / this.width;
@@ -126,14 +126,14 @@ namespace Orinoco.Components
 
 
         /// <summary>
-        /// Inverse of CalcPositionCoefficient: for type 2 the point sits on the bottom edge at
+        /// Inverse of CalcPositionCoefficient: for FLOW_OUT the point sits on the bottom edge at
         /// coefficient times width, rounded; e.g. 0.5 on a 100 wide box gives x + 50.
         /// </summary>
         public override Point CalcConnectorPosition(double PositionCoefficient, int type_p)
         {
             Point p = new Point(-1, -1);
 
-            if (type_p == 2)
+            if (type_p == FLOW_OUT)
             {
                 p.X = (int)(PositionCoefficient * Width + 0.5f) + x;
                 p.Y = y + height;

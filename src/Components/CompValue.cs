@@ -89,7 +89,7 @@ namespace Orinoco.Components
         /// </summary>
         public override double CalcPositionCoefficient(int x_p, int y_p, int type_p)
         {
-            return -1.0d;
+            return FLOW_ILLEGAL_POSITION;
         }
 
         public override Point CalcConnectorPosition(double PositionCoefficient, int type_p)

@@ -26,8 +26,8 @@ namespace Orinoco.Components.Renderer
 			foreach(OrinocoConnector connector in Connectors)
 			{
 				//Get Start and End point of connection
-				Point componentOut = connector.ComponentOut.CalcConnectorPosition(connector.PositionOut, 2);
-				Point componentIn = connector.ComponentIn.CalcConnectorPosition(connector.PositionIn, 1);
+				Point componentOut = connector.ComponentOut.CalcConnectorPosition(connector.PositionOut, OrinocoComponent.FLOW_OUT);
+				Point componentIn = connector.ComponentIn.CalcConnectorPosition(connector.PositionIn, OrinocoComponent.FLOW_IN);
 				graphics.DrawLine(pen, componentOut, componentIn);
 			}
 			bigArrow.Dispose();

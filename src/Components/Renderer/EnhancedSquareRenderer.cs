@@ -45,9 +45,9 @@ namespace Orinoco.Components.Renderer
     public static List<Point> CalcPath(OrinocoConnector connector)
     {
       List<Point> tmp = new List<Point>();
-      // Type 2 is the outgoing side and type 1 the incoming side, matching CalcConnectorPosition.
-      Point compOutPos = connector.ComponentOut.CalcConnectorPosition(connector.PositionOut, 2); // outgoing connector
-      Point compInPos = connector.ComponentIn.CalcConnectorPosition(connector.PositionIn, 1); // incoming connector
+      // FLOW_OUT is the outgoing side and FLOW_IN the incoming side, matching CalcConnectorPosition.
+      Point compOutPos = connector.ComponentOut.CalcConnectorPosition(connector.PositionOut, OrinocoComponent.FLOW_OUT); // outgoing connector
+      Point compInPos = connector.ComponentIn.CalcConnectorPosition(connector.PositionIn, OrinocoComponent.FLOW_IN); // incoming connector
 
       // draw line "in the most direct way" when the component in's y is below the component out's y
       if (compInPos.Y - compOutPos.Y > 20)

@@ -57,10 +57,10 @@ namespace Orinoco.Components.Renderer
             foreach (OrinocoConnector con in this.Connectors)
             {
                 //Ausgangspunkt bestimmen
-                p0 = con.ComponentOut.CalcConnectorPosition(con.PositionOut, 2);
+                p0 = con.ComponentOut.CalcConnectorPosition(con.PositionOut, OrinocoComponent.FLOW_OUT);
 
                 //Endpunkt bestimmen
-                p4 = con.ComponentIn.CalcConnectorPosition(con.PositionIn, 1);
+                p4 = con.ComponentIn.CalcConnectorPosition(con.PositionIn, OrinocoComponent.FLOW_IN);
 
                 //Linien erstellen
                 points = new List<Point>();
