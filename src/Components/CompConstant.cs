@@ -23,8 +23,8 @@ namespace Orinoco.Components
 
             //If the text consists only of spaces, replace them with a visible symbol
             //so the text will be displayed correctly
-            string textToSet2 = textToSet.Replace(" ", "");
-            if (textToSet.Length > 0 && textToSet2.Length == 0)
+            string withoutSpaces = textToSet.Replace(" ", "");
+            if (textToSet.Length > 0 && withoutSpaces.Length == 0)
             {
                 textToSet = textToSet.Replace(" ", "␣");
             }

@@ -40,11 +40,11 @@ namespace Orinoco.Components
             //Erstellung neues Patch mit berechneten Maßen
             this.patch.Dispose();
             this.patch = new Bitmap(this.width, this.height);
-            Graphics g2 = Graphics.FromImage(this.patch);
+            Graphics g = Graphics.FromImage(this.patch);
 
 
             //Zeichnen des Patch
-            g2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
             // Standard Brush...
             Brush myBrush = Brushes.Chartreuse;
@@ -55,7 +55,7 @@ namespace Orinoco.Components
             }
 
             // One pixel less than the bitmap so the right and bottom edges stay inside it.
-            g2.FillRectangle(myBrush, 0, 0, width - 1, height - 1);
+            g.FillRectangle(myBrush, 0, 0, width - 1, height - 1);
 
             Pen myPen;
 
@@ -71,10 +71,10 @@ namespace Orinoco.Components
                 myPen = new Pen(Brushes.Black, 2);
             }
 
-            g2.DrawRectangle(myPen, 0, 0, width - 1, height - 1);
-            g2.DrawString(myText, font, Brushes.Black, height / 4, height / 4);
+            g.DrawRectangle(myPen, 0, 0, width - 1, height - 1);
+            g.DrawString(myText, font, Brushes.Black, height / 4, height / 4);
             myPen.Dispose();
-            g2.Dispose();
+            g.Dispose();
         }// end method updatePatch
 
         // begin method ShowConfigWindow

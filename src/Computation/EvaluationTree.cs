@@ -85,11 +85,11 @@ namespace Orinoco.Computation
                     IComputableFunction function = this.functionProvider.GetFunction(rootComponent.Text.ToUpper());
                     if (function == null)
                     {
-                        foreach (Function function2 in Model.GetInstance().GetModelFunctionList())
+                        foreach (Function modelFunction in Model.GetInstance().GetModelFunctionList())
                         {
-                            if (rootComponent.Text.ToUpper() == function2.Name)
+                            if (rootComponent.Text.ToUpper() == modelFunction.Name)
                             {
-                                function = function2;
+                                function = modelFunction;
                                 break;
                             }
                         }
@@ -109,21 +109,21 @@ namespace Orinoco.Computation
                 }
                 return treeElement;
             }
-            OrinocoValue value2 = null;
+            OrinocoValue value = null;
             if (rootComponent.GetType() == typeof(CompConstant))
             {
-                value2 = new OrinocoValue(rootComponent.Text);
+                value = new OrinocoValue(rootComponent.Text);
             }
             else if (rootComponent.GetType() == typeof(CompInput))
             {
                 // The lookup throws when the input name has no entry in the dictionary of inputs.
-                value2 = new OrinocoValue(this.InputVariables[rootComponent.Text]);
+                value = new OrinocoValue(this.InputVariables[rootComponent.Text]);
                 if (((CompInput)rootComponent).CellReference)
                 {
-                    value2.SetCellReference(rootComponent.Text);
+                    value.SetCellReference(rootComponent.Text);
                 }
             }
-            treeElement = new Leaf(rootComponent, value2);
+            treeElement = new Leaf(rootComponent, value);
             return treeElement;
         }
 
@@ -151,19 +151,19 @@ namespace Orinoco.Computation
 
         private List<OrinocoComponent> FindChildren(OrinocoComponent parent_p)
         {
-            List<OrinocoComponent> list2 = new List<OrinocoComponent>();
+            List<OrinocoComponent> children = new List<OrinocoComponent>();
             foreach (OrinocoConnector connector in this.connectorList)
             {
                 if (connector.ComponentIn == parent_p)
                 {
-                    list2.Add(connector.ComponentOut);
+                    children.Add(connector.ComponentOut);
                     // Every connector visit is counted, including revisits caused by shared
                     // subgraphs. A component that is reused many times can therefore also reach
                     // the threshold.
                     this.ApplyPathCounter(connector);
                 }
             }
-            return list2;
+            return children;
         }
 
         private static int CompareConnector(OrinocoConnector c1, OrinocoConnector c2)
@@ -187,14 +187,14 @@ namespace Orinoco.Computation
 
         private bool CycleDetected()
         {
-            bool flag = false;
+            bool cycleFound = false;
             foreach (KeyValuePair<OrinocoConnector, int> pair in this.PathCounterList)
             {
                 // Above 12 visits is a cycle. At exactly 12, the component is only highlighted as
                 // a warning, one step before failure.
                 if (pair.Value > 12)
                 {
-                    flag = true;
+                    cycleFound = true;
                     pair.Key.ComponentIn.Highlighted = true;
                 }
                 else if (pair.Value > 11)
@@ -202,7 +202,7 @@ namespace Orinoco.Computation
                     pair.Key.ComponentIn.Highlighted = true;
                 }
             }
-            return flag;
+            return cycleFound;
         }
     }
 }

@@ -85,10 +85,10 @@ namespace Orinoco.Components.ConfigViews
 			{
 				// Built-in functions are looked up by the text box content; a null result means
 				// the name can only belong to a user-defined function.
-				IComputableFunction fun1 = functionProvider.GetFunction(textBezeichnung.Text);
+				IComputableFunction predefinedFunction = functionProvider.GetFunction(textBezeichnung.Text);
 					
 
-				if (fun1 != null)
+				if (predefinedFunction != null)
 				{
 					this.labelDescription.Visible = true;
 					this.labelMultiOutputInfo.Visible = false;
@@ -96,23 +96,23 @@ namespace Orinoco.Components.ConfigViews
 
 					// Two line breaks put a gap between the function description and the argument
 					// lines.
-					this.labelDescription.Text = fun1.GetDescription() + "\n\n";
+					this.labelDescription.Text = predefinedFunction.GetDescription() + "\n\n";
 
-					foreach (KeyValuePair<String, String> kvp in fun1.GetArgumentsDescriptions())
+					foreach (KeyValuePair<String, String> kvp in predefinedFunction.GetArgumentsDescriptions())
 					{
 						this.labelDescription.Text += kvp.Key + ": " + kvp.Value + "\n";
 					}
 					
-					if (notationConversion.IsOrinocoInfixFunction(fun1.GetFunctionName()))
+					if (notationConversion.IsOrinocoInfixFunction(predefinedFunction.GetFunctionName()))
 					{
 						// Infix functions are shown as "a NAME b", which needs at least two
 						// argument names.
-						labelFunctionName.Text = fun1.GetArgumentNames()[0] + " " + fun1.GetFunctionName() + " " + fun1.GetArgumentNames()[1];
+						labelFunctionName.Text = predefinedFunction.GetArgumentNames()[0] + " " + predefinedFunction.GetFunctionName() + " " + predefinedFunction.GetArgumentNames()[1];
 					}
 					else
 					{
 						labelFunctionName.Text = this.textBezeichnung.Text + " (";
-						foreach (String s in fun1.GetArgumentNames())
+						foreach (String s in predefinedFunction.GetArgumentNames())
 						{
 							labelFunctionName.Text += " " + s + " ;";
 						}
@@ -128,7 +128,7 @@ namespace Orinoco.Components.ConfigViews
 					}
 
 					// A negative count means any number of arguments.
-					labelNumOfArguments.Text = (fun1.GetNumOfArguments() >= 0) ? fun1.GetNumOfArguments().ToString() : "beliebig";
+					labelNumOfArguments.Text = (predefinedFunction.GetNumOfArguments() >= 0) ? predefinedFunction.GetNumOfArguments().ToString() : "beliebig";
 				}
 				else
 				{

@@ -44,7 +44,7 @@ namespace Orinoco.Components.Renderer
     /// </summary>
     public static List<Point> CalcPath(OrinocoConnector connector)
     {
-      List<Point> tmp = new List<Point>();
+      List<Point> path = new List<Point>();
       // FLOW_OUT is the outgoing side and FLOW_IN the incoming side, matching CalcConnectorPosition.
       Point compOutPos = connector.ComponentOut.CalcConnectorPosition(connector.PositionOut, OrinocoComponent.FLOW_OUT); // outgoing connector
       Point compInPos = connector.ComponentIn.CalcConnectorPosition(connector.PositionIn, OrinocoComponent.FLOW_IN); // incoming connector
@@ -58,10 +58,10 @@ namespace Orinoco.Components.Renderer
         {
           // For a distributor, a PositionOut beyond 18 px of offset means the connector leaves
           // near the circle's side, so the line runs horizontally first and then drops.
-          tmp.Add(compOutPos);
-          tmp.Add(new Point(compInPos.X, compOutPos.Y));
-          tmp.Add(new Point(compInPos.X, (compOutPos.Y + compInPos.Y) / 2));
-          tmp.Add(compInPos);
+          path.Add(compOutPos);
+          path.Add(new Point(compInPos.X, compOutPos.Y));
+          path.Add(new Point(compInPos.X, (compOutPos.Y + compInPos.Y) / 2));
+          path.Add(compInPos);
         }
         else
         {
@@ -69,18 +69,18 @@ namespace Orinoco.Components.Renderer
           // between the two y values.
           if (Math.Abs(compOutPos.X - compInPos.X) > 3)
           {
-            tmp.Add(compOutPos);
-            tmp.Add(new Point(compOutPos.X, (compOutPos.Y + compInPos.Y) / 2));
-            tmp.Add(new Point(compInPos.X, (compOutPos.Y + compInPos.Y) / 2));
-            tmp.Add(compInPos);
+            path.Add(compOutPos);
+            path.Add(new Point(compOutPos.X, (compOutPos.Y + compInPos.Y) / 2));
+            path.Add(new Point(compInPos.X, (compOutPos.Y + compInPos.Y) / 2));
+            path.Add(compInPos);
           }
           else
           {
             // Nearly aligned ends are drawn as a single vertical line at the averaged x, avoiding
             // a tiny jog. The endpoints shift by at most 2 px.
             int middleX = (compOutPos.X + compInPos.X) / 2;
-            tmp.Add(new Point(middleX, compOutPos.Y));
-            tmp.Add(new Point(middleX, compInPos.Y));
+            path.Add(new Point(middleX, compOutPos.Y));
+            path.Add(new Point(middleX, compInPos.Y));
           }
         }
       }
@@ -92,56 +92,56 @@ namespace Orinoco.Components.Renderer
         {
           // Here the target is not clearly below; a route is taken only when there is more than 10
           // px of horizontal clearance between the boxes.
-          tmp.Add(compOutPos);
+          path.Add(compOutPos);
           if (connector.ComponentOut.GetType() == typeof(CompDistributor) && Math.Abs(connector.PositionOut) > 18)
           {
-            tmp.Add(new Point((connector.ComponentOut.X + connector.ComponentOut.Width + connector.ComponentIn.X) / 2, compOutPos.Y));
+            path.Add(new Point((connector.ComponentOut.X + connector.ComponentOut.Width + connector.ComponentIn.X) / 2, compOutPos.Y));
           }
           else
           {
             // Dropping 15 px first keeps the line from starting along the component's own bottom
             // edge.
-            tmp.Add(new Point(compOutPos.X, compOutPos.Y + 15));
-            tmp.Add(new Point((connector.ComponentOut.X + connector.ComponentOut.Width + connector.ComponentIn.X) / 2, compOutPos.Y + 15));
+            path.Add(new Point(compOutPos.X, compOutPos.Y + 15));
+            path.Add(new Point((connector.ComponentOut.X + connector.ComponentOut.Width + connector.ComponentIn.X) / 2, compOutPos.Y + 15));
           }
           // Running to 20 px above the target lets the final segment enter the incoming connector
           // from above.
-          tmp.Add(new Point((connector.ComponentOut.X + connector.ComponentOut.Width + connector.ComponentIn.X) / 2, compInPos.Y - 20));
-          tmp.Add(new Point(compInPos.X, compInPos.Y - 20));
-          tmp.Add(compInPos);
+          path.Add(new Point((connector.ComponentOut.X + connector.ComponentOut.Width + connector.ComponentIn.X) / 2, compInPos.Y - 20));
+          path.Add(new Point(compInPos.X, compInPos.Y - 20));
+          path.Add(compInPos);
         }
         else
         {
           // In case the component out is right of the component in, draw the edge "around the left hand side"
           if (compOutPos.X > compInPos.X && connector.ComponentOut.X - (connector.ComponentIn.X + connector.ComponentIn.Width) > 10)
           {
-            tmp.Add(compOutPos);
+            path.Add(compOutPos);
             if (connector.ComponentOut.GetType() == typeof(CompDistributor) && Math.Abs(connector.PositionOut) > 18)
             {
               // This midpoint adds ComponentIn.Width rather than ComponentOut.Width, unlike the
               // mirrored branch above.
-              tmp.Add(new Point((connector.ComponentOut.X + connector.ComponentIn.Width + connector.ComponentIn.X) / 2, compOutPos.Y));
+              path.Add(new Point((connector.ComponentOut.X + connector.ComponentIn.Width + connector.ComponentIn.X) / 2, compOutPos.Y));
             }
             else
             {
-              tmp.Add(new Point(compOutPos.X, compOutPos.Y + 15));
-              tmp.Add(new Point((connector.ComponentOut.X + connector.ComponentIn.Width + connector.ComponentIn.X) / 2, compOutPos.Y + 15));
+              path.Add(new Point(compOutPos.X, compOutPos.Y + 15));
+              path.Add(new Point((connector.ComponentOut.X + connector.ComponentIn.Width + connector.ComponentIn.X) / 2, compOutPos.Y + 15));
             }
-            tmp.Add(new Point((connector.ComponentOut.X + connector.ComponentIn.Width + connector.ComponentIn.X) / 2, compInPos.Y - 20));
-            tmp.Add(new Point(compInPos.X, compInPos.Y - 20));
-            tmp.Add(compInPos);
+            path.Add(new Point((connector.ComponentOut.X + connector.ComponentIn.Width + connector.ComponentIn.X) / 2, compInPos.Y - 20));
+            path.Add(new Point(compInPos.X, compInPos.Y - 20));
+            path.Add(compInPos);
           }
           else
           {
             //If none of the above applies, draw a line directly from the component out to the component in
-            tmp.Add(compOutPos);
+            path.Add(compOutPos);
             // With no clearance on either side, a straight line is drawn even if it crosses
             // components.
-            tmp.Add(compInPos);
+            path.Add(compInPos);
           }
         }
       }
-      return tmp;
+      return path;
     }
   }
 }
