@@ -16,7 +16,7 @@ namespace Orinoco.Computation.PredefinedFunctions
             // Type 4 is checked before GetBoolValue. A null list, a wrong count or a condition of
             // another type gives an error value. x and y are returned as given, error values
             // included.
-            if (arguments_p != null && arguments_p.Count == 3 && arguments_p[0].IsTypeOf(4))
+            if (arguments_p != null && arguments_p.Count == 3 && arguments_p[0].IsTypeOf(OrinocoValue.TYPE_BOOL))
             {
                 try
                 {

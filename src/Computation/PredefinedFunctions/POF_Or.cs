@@ -16,7 +16,7 @@ namespace Orinoco.Computation.PredefinedFunctions
                 // checked.
                 foreach (OrinocoValue itOrinocoValue in arguments_p)
                 {
-                    if (itOrinocoValue.IsTypeOf(4))
+                    if (itOrinocoValue.IsTypeOf(OrinocoValue.TYPE_BOOL))
                     {
                         if ((bool)itOrinocoValue.GetBoolValue() == true)
                         {

@@ -19,12 +19,12 @@ namespace Orinoco.Computation.PredefinedFunctions
                 {
                     // Any argument that is neither double nor integer turns the whole sum into an
                     // error value.
-                    if (itOrinocoValue.IsTypeOf(2))
+                    if (itOrinocoValue.IsTypeOf(OrinocoValue.TYPE_DOUBLE))
                     {
                         result += ((OrinocoValue)itOrinocoValue).GetDoubleValue();
                     }
                     else
-                        if (itOrinocoValue.IsTypeOf(1))
+                        if (itOrinocoValue.IsTypeOf(OrinocoValue.TYPE_INT))
                         {
                             result += ((OrinocoValue)itOrinocoValue).GetIntValue();
                         }

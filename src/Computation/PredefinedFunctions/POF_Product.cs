@@ -19,12 +19,12 @@ namespace Orinoco.Computation.PredefinedFunctions
                 {
                     // Integers are widened to double, so the product is always returned as a
                     // double.
-                    if (itOrinocoValue.IsTypeOf(2))
+                    if (itOrinocoValue.IsTypeOf(OrinocoValue.TYPE_DOUBLE))
                     {
                         result *= ((OrinocoValue)itOrinocoValue).GetDoubleValue();
                     }
                     else
-                        if (itOrinocoValue.IsTypeOf(1))
+                        if (itOrinocoValue.IsTypeOf(OrinocoValue.TYPE_INT))
                         {
                             result *= ((OrinocoValue)itOrinocoValue).GetIntValue();
                         }

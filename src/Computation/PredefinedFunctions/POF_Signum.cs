@@ -14,12 +14,12 @@ namespace Orinoco.Computation.PredefinedFunctions
             {
                 // Only integer and double types are accepted; text and booleans produce an error
                 // value.
-                if (arguments_p[0].IsTypeOf(1))
+                if (arguments_p[0].IsTypeOf(OrinocoValue.TYPE_INT))
                 {
                     return new OrinocoValue(Math.Sign(arguments_p[0].GetIntValue()));
                 }
                 else
-                    if (arguments_p[0].IsTypeOf(2))
+                    if (arguments_p[0].IsTypeOf(OrinocoValue.TYPE_DOUBLE))
                     {
                         // Math.Sign throws ArithmeticException for NaN, and this call does not
                         // catch it.

@@ -13,8 +13,8 @@ namespace Orinoco.Computation.PredefinedFunctions
         {
             // Position and count must be integer values; the text argument can be of any type.
             if (arguments_p != null && arguments_p.Count == 3 &&
-                arguments_p[1].IsTypeOf(1) &&
-                arguments_p[2].IsTypeOf(1))
+                arguments_p[1].IsTypeOf(OrinocoValue.TYPE_INT) &&
+                arguments_p[2].IsTypeOf(OrinocoValue.TYPE_INT))
             {
                 try
                 {
