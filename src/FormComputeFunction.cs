@@ -227,15 +227,15 @@ namespace Orinoco
                                      {
                                          // The button is passed along so the pool can handle it
                                          // while the computation runs.
-                                         CompThreadPool.StartComputation(c as TextBox, output, GetInputValues(), ModelFunction.GetConnectorList(), (sender as Button), EvaluationTree.VISUALIZATION_DATAFLOWS);
+                                         CompThreadPool.StartComputation(c as TextBox, output, GetInputValues(), ModelFunction.GetConnectorList(), button, EvaluationTree.VISUALIZATION_DATAFLOWS);
                                      }
                                      else if (radioResults.Checked)
                                      {
-                                         CompThreadPool.StartComputation(c as TextBox, output, GetInputValues(), ModelFunction.GetConnectorList(), (sender as Button), EvaluationTree.VISUALIZATION_RESULTS);
+                                         CompThreadPool.StartComputation(c as TextBox, output, GetInputValues(), ModelFunction.GetConnectorList(), button, EvaluationTree.VISUALIZATION_RESULTS);
                                      }
                                      else
                                      {
-                                         CompThreadPool.StartComputation(c as TextBox, output, GetInputValues(), ModelFunction.GetConnectorList(), (sender as Button), EvaluationTree.VISUALIZATION_NO);
+                                         CompThreadPool.StartComputation(c as TextBox, output, GetInputValues(), ModelFunction.GetConnectorList(), button, EvaluationTree.VISUALIZATION_NO);
                                      }
                                  }                            
                             }                                 
@@ -285,7 +285,7 @@ namespace Orinoco
                 }
                 else
                 {
-                    dic.Add(((CompInput)txt.Tag).Text, txt.Text);
+                    dic.Add(input.Text, txt.Text);
                 }
                 
             }

@@ -172,8 +172,6 @@ namespace Orinoco
                     g.Clear(BackColor);
                 }
 
-                function.GetComponentList();
-
                 // First draw connectors
                 connectorRenderer.Render(g);
 

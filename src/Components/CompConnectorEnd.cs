@@ -17,7 +17,7 @@ namespace Orinoco.Components
     public class CompConnectorEnd : OrinocoComponent
     {
         /// <summary>
-        /// TYPE_START and TYPE_STOP are the only values the shown code defines for type.
+        /// TYPE_START and TYPE_STOP are the only values for type.
         /// </summary>
         public const int TYPE_START = 1; //Diese Art bedeutet, dass die Komponente am Ausgang angeschlossen wird
         public const int TYPE_STOP = 2; //Diese Art bedeutet, dass die Komponente am Eingang angeschlossen wird
@@ -79,7 +79,7 @@ namespace Orinoco.Components
                 g.FillEllipse(b, 2, 2, 16, 16);
 
                 //gelber Umriss
-                Pen pen = new Pen(Brushes.Yellow, (float)1.5);
+                Pen pen = new Pen(Brushes.Yellow, 1.5f);
 
                 //Ellipse -> 16 x 16
                 g.DrawEllipse(pen, 2, 2, 16, 16);

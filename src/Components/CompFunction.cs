@@ -57,7 +57,7 @@ namespace Orinoco.Components
             if (isComputing)
             {
                 Bitmap gear = Properties.Resources.SymbolZahnradFunktion;
-                double ratio = (double)gear.Height / (double)(Height);
+                double ratio = (double)gear.Height / Height;
                 double gearWidth = (double)gear.Width / ratio;
                 graph.DrawImage(gear, (float)(width / 2f - gearWidth / 2), 0, (float)gearWidth, (float)height);
             }

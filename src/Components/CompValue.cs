@@ -55,9 +55,7 @@ namespace Orinoco.Components
             this.patch = new Bitmap(this.width, this.height);
             Graphics gp = Graphics.FromImage(this.patch);
             gp.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-            Brush tmp = Brushes.White;
-            
-            gp.FillRectangle(tmp, 0, 0, this.width - 1, this.height - 1);
+            gp.FillRectangle(Brushes.White, 0, 0, this.width - 1, this.height - 1);
 
             Pen p;
             if (this.highlighted == true)

@@ -69,7 +69,6 @@ namespace Orinoco.Computation
 			}
 			else
 			{
-				POF_If fktn = (POF_If)function;
 				// Children are expected in the order condition, then-branch, else-branch.
 				OrinocoValue cond = children[0].RetrieveValue(stackMonitor_p);
 				OrinocoValue v1 = OrinocoValue.CreateErrorValue();

@@ -170,7 +170,7 @@ namespace Orinoco.Computation
         {
             // Positions are scaled by 1000 and rounded, so fractional positions compare to three
             // decimals. For example, 0.25 becomes 250 and 0.5 becomes 500, giving -250.
-            return ((int)(((c1.PositionIn * 1000.0) + 0.5))) - ((int)(((c2.PositionIn * 1000.0) + 0.5)));
+            return (int)(c1.PositionIn * 1000.0 + 0.5) - (int)(c2.PositionIn * 1000.0 + 0.5);
         }
 
         private void ApplyPathCounter(OrinocoConnector c)

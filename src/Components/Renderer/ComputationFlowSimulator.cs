@@ -73,7 +73,7 @@ namespace Orinoco.Components.Renderer
                     double startTime = Environment.TickCount / 1000.0d;
                     while (true)
                     {
-                        tmpPos = walker.GetPosition((double)(Environment.TickCount / 1000.0d) - startTime);
+                        tmpPos = walker.GetPosition(Environment.TickCount / 1000.0d - startTime);
                         // The walker signals the end of the path with (-1, -1); the value is then
                         // centred on the end point.
                         if (tmpPos.X == -1 && tmpPos.Y == -1)
