@@ -41,10 +41,10 @@ namespace Orinoco.Components.Renderer
                     Point endPoint = pathPoints[pathPoints.Count-1];
 
                     //Display result
-                    CompValue tmp = value_p.CreateComponent();
-                    tmp.SetFontSize(10);
-                    tmp.X = endPoint.X - tmp.Width / 2;
-                    tmp.Y = endPoint.Y;
+                    CompValue valueComponent = value_p.CreateComponent();
+                    valueComponent.SetFontSize(10);
+                    valueComponent.X = endPoint.X - valueComponent.Width / 2;
+                    valueComponent.Y = endPoint.Y;
                     
                     //If first component is a function then simulate computing
                     if (out_p.GetType() == typeof(CompFunction))
@@ -65,26 +65,26 @@ namespace Orinoco.Components.Renderer
                     
                     // The value component is added to the function and stays there after the
                     // animation ends.
-                    function.GetComponentList().Add(tmp);
+                    function.GetComponentList().Add(valueComponent);
                     
                     //simulate data flow
                     PathWalker walker = new PathWalker(pathPoints, 50.0d); //50 Pixels per second
-                    Point tmpPos;
+                    Point walkerPosition;
                     double startTime = Environment.TickCount / 1000.0d;
                     while (true)
                     {
-                        tmpPos = walker.GetPosition(Environment.TickCount / 1000.0d - startTime);
+                        walkerPosition = walker.GetPosition(Environment.TickCount / 1000.0d - startTime);
                         // The walker signals the end of the path with (-1, -1); the value is then
                         // centred on the end point.
-                        if (tmpPos.X == -1 && tmpPos.Y == -1)
+                        if (walkerPosition.X == -1 && walkerPosition.Y == -1)
                         {                            
-                            tmp.X = endPoint.X - tmp.Width / 2;
-                            tmp.Y = endPoint.Y - tmp.Height / 2;
+                            valueComponent.X = endPoint.X - valueComponent.Width / 2;
+                            valueComponent.Y = endPoint.Y - valueComponent.Height / 2;
                             function.NotifyAll();
                             break;
                         }
-                        tmp.X = tmpPos.X - tmp.Width / 2;
-                        tmp.Y = tmpPos.Y - tmp.Height / 2;
+                        valueComponent.X = walkerPosition.X - valueComponent.Width / 2;
+                        valueComponent.Y = walkerPosition.Y - valueComponent.Height / 2;
                         function.NotifyAll();
                         // A pause of about 15 ms between redraws gives roughly 60 frames per
                         // second.
